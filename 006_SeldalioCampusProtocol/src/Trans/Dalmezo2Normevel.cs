@@ -1,0 +1,13 @@
+using Seldalio.Campus.Protocol;
+using Seldalio.Campus.Protocol.UDP.Dalmezo.Re;
+using Seldalio.Campus.Protocol.DB.Ast.Dalmezo;
+using Seldalio.Campus.Protocol.UDP.Dalmezo;
+
+namespace Seldalio.Campus.Protocol.Trans
+{
+    public class Dalmezo2Normevel
+    {
+
+     
+    }
+}
