@@ -52,14 +52,14 @@ namespace Seldalio.Campus.Protocol
        }
 
        /// <summary>
-       /// Reverse lookup. It strips the Body namespace and returns the code whose class name
+       /// Reverse lookup. It strips the Body or Re namespace and returns the code whose class name
        /// matches, or an empty string when none does.
        /// </summary>
        public static string FNo(string ClassName)
        {
          Cons();
          string result = "";
-         ClassName = ClassName.Replace("Seldalio.Campus.Protocol.UDP.Dalmezo.Body.", "");
+         ClassName = ClassName.Replace("Seldalio.Campus.Protocol.UDP.Dalmezo.Body.", "").Replace("Seldalio.Campus.Protocol.UDP.Dalmezo.Re.", "");
          foreach (string name in List.Keys)
          {
            if (List[name].Equals(ClassName))

@@ -1,6 +1,5 @@
 using Seldalio.Campus.Protocol;
 using Seldalio.Campus.Protocol.UDP.Dalmezo.Re;
-using Seldalio.Campus.Protocol.DB.Ast.Dalmezo;
 using Seldalio.Campus.Protocol.UDP.Dalmezo;
 
 namespace Seldalio.Campus.Protocol.Trans
