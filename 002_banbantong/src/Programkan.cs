@@ -78,7 +78,7 @@ namespace banbantong
                 if (PublicClass.Get_ServerConfig())
                 {
                     string str = DateTime.Now.ToString("yyyyMMddHHmm");
-                    HostInfo.HostAddress = "203.0.113.10";
+                    HostInfo.HostAddress = new Uri(ServerConfig.SERVER_BASE_URL).Host;
                     // Both calls must come before the first form is created;
                     // SetCompatibleTextRenderingDefault throws InvalidOperationException once any
                     // window exists.
@@ -275,7 +275,7 @@ namespace banbantong
     /// full addresses, so a caller must know which kind a key holds before joining it with
     /// SERVER_BASE_URL.
     /// </summary>
-    class ServerConfig
+    public class ServerConfig
     {
         public static string SERVER_BASE_URL { get { return _SERVER_BASE_URL; } set { _SERVER_BASE_URL = value; } }
         public static string SERVER_LOGIN_URL { get { return _SERVER_LOGIN_URL; } set { _SERVER_LOGIN_URL = value; } }

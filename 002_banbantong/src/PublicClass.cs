@@ -457,10 +457,36 @@ namespace banbantong
             return arr;
         }
 
+        /// <summary>
+        /// Loads the endpoints from ServerConfig.xml beside the program: each element names a
+        /// ServerConfig member and holds its value. False when the file cannot be read.
+        /// </summary>
         public static bool Get_ServerConfig()
-        {          
-            return true;
-        }       
+        {
+            try
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerConfig.xml"));
+                foreach (System.Xml.XmlElement node in doc.DocumentElement.ChildNodes.OfType<System.Xml.XmlElement>())
+                {
+                    System.Reflection.PropertyInfo property = typeof(ServerConfig).GetProperty(node.Name);
+                    if (property != null)
+                    {
+                        property.SetValue(null, node.InnerText.Trim(), null);
+                    }
+                    else
+                    {
+                        typeof(ServerConfig).GetField(node.Name).SetValue(null, node.InnerText.Trim());
+                    }
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ErrorLog.LogText.WriteLog("加载接口地址配置文档失败：" + e.Message);
+                return false;
+            }
+        }
 
         /// <summary>
         /// 将异常请求重写

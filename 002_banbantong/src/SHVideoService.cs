@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Web;
 using System.Windows;
-using banbantong.Common;
 using ErrorLog;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

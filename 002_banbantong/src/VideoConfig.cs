@@ -91,7 +91,7 @@ namespace banbantong
         {
             get
             {
-                return "203.0.113.20";
+                return Utils.HostInfo.HostAddress;
             }
         }
 

@@ -1,4 +1,4 @@
-using bbtPublic;
+using banbantong;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
-using bbtPublic;
+using banbantong;
 using ClassroomQuiz.kthd;
 using ClassroomQuiz.Command;
 

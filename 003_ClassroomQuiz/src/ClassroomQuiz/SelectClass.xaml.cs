@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Newtonsoft.Json.Linq;
-using bbtPublic;
+using banbantong;
 
 namespace ClassroomQuiz
 {

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using bbtPublic;
+using banbantong;
+using banbantong.Utils;
 using Newtonsoft.Json.Linq;
 
 namespace ClassroomQuiz.Command
@@ -151,7 +152,7 @@ namespace ClassroomQuiz.Command
                 sb.Append("&classId=" + bbtConfig.classId);
 
                 ServerHelper sh = new ServerHelper();
-                string result = sh.PostData_test("http://203.0.113.10:8090/bbtClientInter/exammain/selectExammain",sb.ToString());
+                string result = sh.PostData_test("http://" + HostInfo.HostAddress + ":8090/bbtClientInter/exammain/selectExammain",sb.ToString());
                 // These five replies are the helper's failure markers; anything else is expected
                 // to be JSON with a "code" field.
                 if (result == null || result == "01" || result == "-1" || result == "ng" || result == "")
@@ -210,7 +211,7 @@ namespace ClassroomQuiz.Command
                 sb.Append("examId=" + examId);
 
                 ServerHelper sh = new ServerHelper();
-                string result = sh.PostData_test("http://203.0.113.10:8090/bbtClientInter/examdetail/selectExamdetail", sb.ToString());
+                string result = sh.PostData_test("http://" + HostInfo.HostAddress + ":8090/bbtClientInter/examdetail/selectExamdetail", sb.ToString());
                 if (result == null || result == "01" || result == "-1" || result == "ng" || result == "")
                 {
                     LogText log = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
@@ -314,7 +315,7 @@ namespace ClassroomQuiz.Command
                 sb.Append("&endTime=" + examModel.endTime);
 
                 ServerHelper sh = new ServerHelper();
-                string result = sh.PostData_test("http://203.0.113.10:8090/bbtClientInter/exammain/addExammain", sb.ToString());
+                string result = sh.PostData_test("http://" + HostInfo.HostAddress + ":8090/bbtClientInter/exammain/addExammain", sb.ToString());
                 if (result == null || result == "01" || result == "-1" || result == "ng" || result == "")
                 {
                     LogText log = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
@@ -371,7 +372,7 @@ namespace ClassroomQuiz.Command
                     sb.Append("&endTime=" + detailItem.endTime);
 
                     ServerHelper sh = new ServerHelper();
-                    string result = sh.PostData_test("http://203.0.113.10:8090/bbtClientInter/examdetail/addExamdetail", sb.ToString());
+                    string result = sh.PostData_test("http://" + HostInfo.HostAddress + ":8090/bbtClientInter/examdetail/addExamdetail", sb.ToString());
                     if (result == null || result == "01" || result == "-1" || result == "ng" || result == "")
                     {
                         LogText log = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
