@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using ESBasic.Helpers;
 using DevComponents.DotNetBar;
 
 namespace banbantong  

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using banbantong.tool;
-using banbantong.res;
 using banbantong.Utils;
 using System.Net;
 using Newtonsoft.Json;

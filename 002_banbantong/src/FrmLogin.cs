@@ -31,7 +31,7 @@ namespace banbantong
         private IniFiles iniFiles;
         private  AppActivate activate;
         private FrmActivate frmActivate;
-        private FrmMain frmMain;
+        private MainForm frmMain;
 
         [DllImport("user32.dll", EntryPoint = "GetWindowLong", CharSet = CharSet.Auto)]
         public static extern int GetWindowLong(HandleRef hWnd, int nIndex);
@@ -42,7 +42,7 @@ namespace banbantong
         private int TimeCounter = 180;
         private string sessionId = "";
 
-        public FrmLogin(FrmMain frmMain)
+        public FrmLogin(MainForm frmMain)
         {
             InitializeComponent();
             this.frmMain = frmMain;

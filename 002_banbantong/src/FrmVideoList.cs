@@ -14,7 +14,6 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using banbantong.resList;
 using banbantong.VoidePlayRecording;
-using banbantong.res;
 using banbantong.Settings;
 
 namespace banbantong

@@ -1,7 +1,6 @@
 namespace banbantong
 {
     using banbantong.kthd;
-    using Gdu.WinFormUI;
     using Newtonsoft.Json.Linq;
     using System;
     using System.Collections.Generic;

@@ -7,16 +7,13 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using banbantong.tool;
-using banbantong.res;
 using banbantong.Utils;
 using banbantong.resList;
 using banbantong.Settings;
 using System.Text;
 using System.Net.NetworkInformation;
 using Seldalio.Campus.Protocol;
-using MyWebRequest;
 using Newtonsoft.Json.Linq;
-using banbantong.myRes;
 
 namespace banbantong
 {

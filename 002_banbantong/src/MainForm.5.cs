@@ -4,22 +4,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using banbantong.res;
-using banbantong.Resourses;
 using banbantong.Settings;
 using banbantong.Utils;
-using ColorSlider;
 using DevComponents.DotNetBar;
-using Gdu;
-using Gdu.Data;
-using MFileSeeClient;
 using Newtonsoft.Json.Linq;
 using System.Xml;
-using ESBasic.CrossThread;
 using banbantong.VoidePlayRecording;
-using NetSpeedCalcu;
-using JsonTools;
-using ESBasic.Helpers;
 using Seldalio.Campus.Protocol;
 
 namespace banbantong

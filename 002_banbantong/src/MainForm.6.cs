@@ -2,26 +2,10 @@ using System.Drawing.Drawing2D;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Drawing.Text;
-using tv.danmu;
-using AForge.Controls;
-using AForge.Video;
-using AForge.Video.DirectShow;
-using Okey.SignUtil;
 using DevComponents.DotNetBar;
 using Newtonsoft.Json;
 using System.ServiceProcess;
-using CommonUtils;
-using ASTCommon;
-using ASTError;
-using Gaozhi.Android.Entity;
-using IRemote;
-using Gaozhi.Android;
-using ASTClient.UTILS;
-using WBRFile;
 using banbantong;
-using ServiceStack;
-using DBUtility;
-using peap.bll;
 using System.Drawing.Text;
 namespace banbantong
 {

@@ -3,21 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using banbantong.tool;
-using Gdu.GduWeb;
-using banbantong.Json;
-using banbantong.SVGConvertor;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using banbantong.Settings;
-using teachmid.model;
-using banbantong.servers;
-using banbantong.cache;
-using banbantong.record;
-using banbantong.bean;
-using WMPLib;
-using teachmid.bdasr;
 using System.Diagnostics.Eventing.Reader;
-using banbantong.tool.control;
 namespace banbantong
 { 
 	public partial class MainForm : Form

@@ -1,4 +1,3 @@
-using AnswerCard.BLL;
 using AnswerCard.DAL;
 using banbantong.DAL;
 using banbantong.kthd;

@@ -1,7 +1,6 @@
 using banbantong.DAL;
 using banbantong.tool;
 using banbantong.Utils;
-using banbantong.res;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,6 +1,6 @@
 namespace banbantong.tool
 {
-    partial class LessonGroupEx
+    partial class LessonGroup
     {
         private System.ComponentModel.IContainer components = null;
 
