@@ -54,9 +54,9 @@ namespace banbantong
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OpenClick(object sender, EventArgs e)
+        internal void OpenClick(object sender, EventArgs e)
         {
-                LargeView pictureBox = sender as LargeView;
+                Control pictureBox = (Control)sender;
                 JObject jo = pictureBox.Tag as JObject;
                 ResInfo resInfo = new ResInfo();
                 // Cached downloads are named by ResId plus the lowercased extension under temp. If
@@ -334,7 +334,7 @@ namespace banbantong
         }
         private void DownClick(object sender, EventArgs e)
         {
-                LargeView sd = sender as LargeView;
+                Control sd = (Control)sender;
                 FolderBrowserDialog file = new FolderBrowserDialog();
                 // The last folder chosen is remembered for the next save. The user folder is used
                 // only before any folder has been chosen.
@@ -415,7 +415,7 @@ namespace banbantong
         }
         private void IconDelClick(object sender, EventArgs e)
         {
-                LargeView sd = sender as LargeView;
+                Control sd = (Control)sender;
                 DialogResult dr = MessageBox.Show("确定要删除吗？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.No) return;
                 JObject jo = sd.Tag as JObject;
@@ -459,7 +459,7 @@ namespace banbantong
         }
         private void ShareClassClick(object sender, EventArgs e)
         {
-                LargeView sd = sender as LargeView;
+                Control sd = (Control)sender;
                 FrmShareRes frmShareRes = new FrmShareRes();
                 JObject jo = sd.Tag as JObject;
                 ResInfo resInfo = new ResInfo();
@@ -478,7 +478,7 @@ namespace banbantong
         {
           try
           {
-            LargeView sd = sender as LargeView;
+            Control sd = (Control)sender;
             JObject jo = sd.Tag as JObject;
               string URL = ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_ADD_MYRES_URL;
               ServerHelper serverHelper = new ServerHelper();
@@ -538,7 +538,7 @@ namespace banbantong
         }
         private void IconAddMyRes(object sender, EventArgs e)
         {
-            LargeView sd = sender as LargeView;
+            Control sd = (Control)sender;
             JObject jo = sd.Tag as JObject;
             // "1" is the fixed second argument for adding from an icon.
             AddMyRes(jo["ResId"].ToString(), "1");

@@ -17,7 +17,7 @@ namespace banbantong
         /// paging is done locally over lessonList. An empty response or the literal "01" ends the
         /// method, leaving the later groups and lessonList untouched.
         /// </summary>
-        private void loadLessonList(string courseListId, int pageno, int pagesize)
+        internal void loadLessonList(string courseListId, int pageno, int pagesize)
         {
             ServerHelper helper = new ServerHelper();
 

@@ -17,6 +17,37 @@ namespace DevComponents.DotNetBar
         public RoundRectangleShapeDescriptor Shape { get; set; }
         public bool FocusCuesEnabled { get; set; }
         public bool EnableMarkup { get; set; }
+        public Size ImageFixedSize { get; set; }
+
+        private Image hoverImage, normalImage;
+
+        /// <summary>
+        /// The image shown while the pointer is over the button.
+        /// </summary>
+        public Image HoverImage
+        {
+            get { return hoverImage; }
+            set { hoverImage = value; }
+        }
+
+        protected override void OnMouseEnter(System.EventArgs e)
+        {
+            if (hoverImage != null)
+            {
+                normalImage = Image;
+                Image = hoverImage;
+            }
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            if (hoverImage != null && Image == hoverImage)
+            {
+                Image = normalImage;
+            }
+            base.OnMouseLeave(e);
+        }
 
         public eImagePosition ImagePosition
         {
@@ -43,14 +74,62 @@ namespace DevComponents.DotNetBar
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ElementStyle BackgroundStyle { get { return backgroundStyle; } }
+
+        public Color SingleLineColor { get; set; }
+
+        public StringAlignment TextAlignment
+        {
+            get { return TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : TextAlign == ContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Near; }
+            set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
+        }
     }
 
     public class PanelEx : Panel
     {
+        private readonly ItemStyle style = new ItemStyle();
+
+        public ItemStyle Style { get { return style; } }
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
     }
 
     public class ExpandedChangeEventArgs : System.EventArgs
     {
+    }
+
+    public delegate void ExpandChangeEventHandler(object sender, ExpandedChangeEventArgs e);
+
+    /// <summary>
+    /// A splitter that folds its ExpandableControl away and back.
+    /// </summary>
+    public class ExpandableSplitter : Splitter
+    {
+        private bool expanded = true;
+
+        public Control ExpandableControl { get; set; }
+
+        public event ExpandChangeEventHandler ExpandedChanged;
+
+        public bool Expanded
+        {
+            get { return expanded; }
+            set
+            {
+                if (expanded == value)
+                {
+                    return;
+                }
+                expanded = value;
+                if (ExpandableControl != null)
+                {
+                    ExpandableControl.Visible = value;
+                }
+                if (ExpandedChanged != null)
+                {
+                    ExpandedChanged(this, new ExpandedChangeEventArgs());
+                }
+            }
+        }
     }
 }
 
@@ -76,14 +155,31 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class TextBoxX : TextBox
     {
+        private readonly ElementStyle border = new ElementStyle();
+
+        public ElementStyle Border { get { return border; } }
+        public string WatermarkText { get; set; }
+        public Color WatermarkColor { get; set; }
     }
 
     public class CheckBoxX : CheckBox
     {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle { get { return backgroundStyle; } }
+        public eDotNetBarStyle Style { get; set; }
+        public bool FocusCuesEnabled { get; set; }
+
+        public Color TextColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
     }
 
     public class ComboBoxEx : ComboBox
     {
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class ProgressBarX : ProgressBar
@@ -92,14 +188,58 @@ namespace DevComponents.DotNetBar.Controls
 
     public class SlidePanel : Panel
     {
+        public bool UsesBlockingAnimation { get; set; }
     }
 
     public class Line : Control
     {
     }
 
+    /// <summary>
+    /// A busy indicator: a ring of dots that turns.
+    /// </summary>
     public class CircularProgress : Control
     {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+        private readonly Timer timer = new Timer { Interval = 100 };
+        private int step;
+
+        public CircularProgress()
+        {
+            DoubleBuffered = true;
+            timer.Tick += (s, e) => { step = (step + 1) % 12; Invalidate(); };
+            timer.Start();
+        }
+
+        public ElementStyle BackgroundStyle { get { return backgroundStyle; } }
+        public int Value { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public Color ProgressColor { get; set; }
+        public eCircularProgressType ProgressBarType { get; set; }
+        public bool FocusCuesEnabled { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int size = System.Math.Min(Width, Height) - 8, cx = Width / 2, cy = Height / 2;
+            using (SolidBrush brush = new SolidBrush(ProgressColor.IsEmpty ? Color.Gray : ProgressColor))
+            {
+                for (int i = 0; i < 12; i++)
+                {
+                    double angle = (i + step) * System.Math.PI / 6;
+                    int r = i == 0 ? 4 : 2;
+                    e.Graphics.FillEllipse(brush, cx + (float)(System.Math.Cos(angle) * size / 2) - r, cy + (float)(System.Math.Sin(angle) * size / 2) - r, 2 * r, 2 * r);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                timer.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 
     public class MaskedTextBoxAdv : MaskedTextBox

@@ -6,19 +6,51 @@ using System.Drawing;
 namespace DevComponents.DotNetBar
 {
     public enum eButtonColor { Flat, BlueOrb, OrangeWithBackground }
-    public enum eDotNetBarStyle { Metro, Office, OfficeXP, StyleManager, StyleManagerControlled }
+    public enum eDotNetBarStyle { Metro, Office, Office2003, Office2010, OfficeXP, StyleManager, StyleManagerControlled }
     public enum eHotTrackingStyle { Color, Image }
     public enum eImagePosition { Left, Right, Top, Bottom }
     public enum eCornerType { Square, Rounded }
     public enum eStyleBorderType { None, Solid }
     public enum eCircularProgressType { Dot, Line }
-    public enum eSuperTabStyle { OfficeMobile }
-    public enum eTabStripStyle { Office }
+    public enum eSuperTabStyle { OfficeMobile, OfficeMobile2014 }
+    public enum eTabStripStyle { Office, Office2007Document }
     public enum eTabStripAlignment { Top, Right }
     public enum eTabLayoutType { FixedWithNavigationBox }
     public enum eTabCloseButtonPosition { Right }
     public enum eStyle { Metro }
     public enum ImageAlignment { MiddleLeft }
+    public enum eBorderType { None, SingleLine }
+    public enum eColorSchemePart { None, PanelBackground, PanelBorder, PanelText }
+
+    /// <summary>
+    /// A colour given directly or as a part of the colour scheme.
+    /// </summary>
+    public class ColorEx
+    {
+        public Color Color { get; set; }
+        public eColorSchemePart ColorSchemePart { get; set; }
+    }
+
+    /// <summary>
+    /// The look of a PanelEx (Style).
+    /// </summary>
+    public class ItemStyle
+    {
+        public ItemStyle()
+        {
+            BackColor1 = new ColorEx();
+            BorderColor = new ColorEx();
+            ForeColor = new ColorEx();
+        }
+
+        public StringAlignment Alignment { get; set; }
+        public ColorEx BackColor1 { get; private set; }
+        public ColorEx BorderColor { get; private set; }
+        public ColorEx ForeColor { get; private set; }
+        public Image BackgroundImage { get; set; }
+        public eBorderType Border { get; set; }
+        public int GradientAngle { get; set; }
+    }
 
     public class RoundRectangleShapeDescriptor
     {

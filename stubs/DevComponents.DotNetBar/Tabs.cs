@@ -325,6 +325,7 @@ namespace DevComponents.DotNetBar
 
     public class SuperTabItem : TabItem
     {
+        public Font TabFont { get; set; }
         public Rendering.SuperTabItemColorTable TabColor { get; set; }
     }
 

@@ -6,8 +6,8 @@ using banbantong.Utils;
 namespace banbantong.tool
 {
     /// <summary>
-    /// One resource in the list view: type icon, name, source, size and the action buttons.
-    /// A button shows once its event has a handler.
+    /// One resource in the list view: type icon, name, source, size and the action buttons,
+    /// which show when the row is picked (the *Visible flags).
     /// </summary>
     public class LessonRow : UserControl
     {
@@ -36,8 +36,8 @@ namespace banbantong.tool
             lblName.Dock = DockStyle.Fill;
             lblName.TextAlign = ContentAlignment.MiddleLeft;
             lblName.Cursor = Cursors.Hand;
-            lblName.Click += (s, e) => { if (_LabelClick != null) _LabelClick(this, e); };
-            lblName.DoubleClick += (s, e) => { if (_LabelDoubleClick != null) _LabelDoubleClick(this, e); };
+            lblName.Click += (s, e) => { if (LabelClick != null) LabelClick(this, e); };
+            lblName.DoubleClick += (s, e) => { if (LabelDoubleClick != null) LabelDoubleClick(this, e); };
             lblResClass.Dock = DockStyle.Right;
             lblResClass.Width = 120;
             lblResClass.TextAlign = ContentAlignment.MiddleLeft;
@@ -52,12 +52,12 @@ namespace banbantong.tool
             panelButtons.Width = 260;
             panelButtons.WrapContents = false;
             panelButtons.Padding = new Padding(0, 8, 0, 0);
-            btnOpen = Button("打开", (s, e) => { if (_DownLoadClick != null) _DownLoadClick(this, e); });
-            btnDown = Button("下载", (s, e) => { if (_DownClick != null) _DownClick(this, e); });
-            btnAdd = Button("收藏", (s, e) => { if (_AddClick != null) _AddClick(this, e); });
-            btnShare = Button("分享", (s, e) => { if (_ShareClick != null) _ShareClick(this, e); });
-            btnShareXB = Button("分享到校本", (s, e) => { if (_ShareXB_Click != null) _ShareXB_Click(this, e); });
-            btnDel = Button("删除", (s, e) => { if (_DelClick != null) _DelClick(this, e); });
+            btnOpen = Button("打开", (s, e) => { if (DownLoadClick != null) DownLoadClick(this, e); });
+            btnDown = Button("下载", (s, e) => { if (DownClick != null) DownClick(this, e); });
+            btnAdd = Button("收藏", (s, e) => { if (AddClick != null) AddClick(this, e); });
+            btnShare = Button("分享", (s, e) => { if (ShareClick != null) ShareClick(this, e); });
+            btnShareXB = Button("分享到校本", (s, e) => { if (ShareXB_Click != null) ShareXB_Click(this, e); });
+            btnDel = Button("删除", (s, e) => { if (DelClick != null) DelClick(this, e); });
             Controls.Add(lblName);
             Controls.Add(picType);
             Controls.Add(progressBar);
@@ -111,6 +111,50 @@ namespace banbantong.tool
             set { picType.Tag = value; picType.Image = ImageUtils.GetImageByExt(value); }
         }
 
+        public Color lessonBackColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        /// <summary>
+        /// Id of the resource on the recording appliance.
+        /// </summary>
+        public string lessonId { get; set; }
+
+        public bool downVisible
+        {
+            get { return btnDown.Visible; }
+            set { btnDown.Visible = value; }
+        }
+
+        public bool downLoadVisible
+        {
+            get { return btnOpen.Visible; }
+            set { btnOpen.Visible = value; }
+        }
+
+        public bool addVisible
+        {
+            get { return btnAdd.Visible; }
+            set { btnAdd.Visible = value; }
+        }
+
+        /// <summary>
+        /// Shows 分享, and 分享到校本 where the row offers it.
+        /// </summary>
+        public bool shareVisible
+        {
+            get { return btnShare.Visible; }
+            set { btnShare.Visible = value; btnShareXB.Visible = value && ShareXB_Click != null; }
+        }
+
+        public bool delVisible
+        {
+            get { return btnDel.Visible; }
+            set { btnDel.Visible = value; }
+        }
+
         /// <summary>
         /// Shows a running bar, for a recording still being uploaded.
         /// </summary>
@@ -120,60 +164,20 @@ namespace banbantong.tool
             set { progressBar.Visible = value; }
         }
 
-        private LabelClickEventHandler _LabelClick;
-        public event LabelClickEventHandler LabelClick
-        {
-            add { _LabelClick += value; }
-            remove { _LabelClick -= value; }
-        }
+        public event LabelClickEventHandler LabelClick;
 
-        private LabelDoubleClickEventHandler _LabelDoubleClick;
-        public event LabelDoubleClickEventHandler LabelDoubleClick
-        {
-            add { _LabelDoubleClick += value; }
-            remove { _LabelDoubleClick -= value; }
-        }
+        public event LabelDoubleClickEventHandler LabelDoubleClick;
 
-        private ShareClickEventHandler _ShareClick;
-        public event ShareClickEventHandler ShareClick
-        {
-            add { _ShareClick += value; btnShare.Visible = true; }
-            remove { _ShareClick -= value; }
-        }
+        public event ShareClickEventHandler ShareClick;
 
-        private ShareXB_ClickEventHandler _ShareXB_Click;
-        public event ShareXB_ClickEventHandler ShareXB_Click
-        {
-            add { _ShareXB_Click += value; btnShareXB.Visible = true; }
-            remove { _ShareXB_Click -= value; }
-        }
+        public event ShareXB_ClickEventHandler ShareXB_Click;
 
-        private DelClickEventHandler _DelClick;
-        public event DelClickEventHandler DelClick
-        {
-            add { _DelClick += value; btnDel.Visible = true; }
-            remove { _DelClick -= value; }
-        }
+        public event DelClickEventHandler DelClick;
 
-        private DownLoadClickEventHandler _DownLoadClick;
-        public event DownLoadClickEventHandler DownLoadClick
-        {
-            add { _DownLoadClick += value; btnOpen.Visible = true; }
-            remove { _DownLoadClick -= value; }
-        }
+        public event DownLoadClickEventHandler DownLoadClick;
 
-        private DownClickEventHandler _DownClick;
-        public event DownClickEventHandler DownClick
-        {
-            add { _DownClick += value; btnDown.Visible = true; }
-            remove { _DownClick -= value; }
-        }
+        public event DownClickEventHandler DownClick;
 
-        private AddClickEventHandler _AddClick;
-        public event AddClickEventHandler AddClick
-        {
-            add { _AddClick += value; btnAdd.Visible = true; }
-            remove { _AddClick -= value; }
-        }
+        public event AddClickEventHandler AddClick;
     }
 }

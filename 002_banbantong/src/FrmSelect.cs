@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using banbantong.tool;
+using Newtonsoft.Json.Linq;
+
+namespace banbantong
+{
+    /// <summary>
+    /// 课件资源 in the viewer: the teaching resources of the lesson (unitTag, a tree node's
+    /// courseListId), as the main window lists them; a double click opens one in the viewer.
+    /// </summary>
+    public class FrmSelect : Form
+    {
+        private readonly PageForms pageForms;
+        private readonly FlowLayoutPanel panelList = new FlowLayoutPanel();
+
+        public FrmSelect(object unitTag, PageForms pageForms)
+        {
+            this.pageForms = pageForms;
+            panelList.Dock = DockStyle.Fill;
+            panelList.AutoScroll = true;
+            panelList.FlowDirection = FlowDirection.TopDown;
+            panelList.WrapContents = false;
+            Controls.Add(panelList);
+            ClientSize = new Size(520, 480);
+            StartPosition = FormStartPosition.CenterScreen;
+            TopMost = true;
+            Name = "FrmSelect";
+            Text = "课件资源";
+            MainForm frmMain = pageForms.frmMain;
+            frmMain.loadLessonList(unitTag.ToString(), 1, 1000);
+            foreach (JObject item in frmMain.lessonList)
+            {
+                string species = item["SpeciesId"].ToString();
+                bool header = species == "KJ" || species == "XT" || species == "TZZY" || species == "JA";
+                LessonRow row = new LessonRow();
+                row.Size = new Size(490, 34);
+                row.Tag = item;
+                if (header)
+                {
+                    row.lessonName = species == "KJ" ? "课件" : species == "XT" ? "习题" : species == "TZZY" ? "拓展" : "导学案";
+                    row.Font = new Font(Font, FontStyle.Bold);
+                }
+                else
+                {
+                    row.lessonName = item["ResName"].ToString();
+                    row.lessonImageLocation = item["ExtName"].ToString();
+                    row.LabelDoubleClick += new LessonRow.LabelDoubleClickEventHandler(frmMain.OpenClick);
+                }
+                panelList.Controls.Add(row);
+            }
+        }
+    }
+}
