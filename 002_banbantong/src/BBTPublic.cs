@@ -21,6 +21,10 @@ namespace banbantong
         public static string parentId { get; set; }
         public static string parentName { get; set; }
         public static bool IsChanged { get; set; }
+        /// <summary>
+        /// The main window, once it is open.
+        /// </summary>
+        public static MainForm bbtMainForm { get; set; }
 
         /// <summary>
         /// Reports this sign-in (account and computer) to the login log.

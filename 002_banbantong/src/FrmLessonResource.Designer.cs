@@ -25,11 +25,11 @@ namespace banbantong
             this.panelTvParent = new System.Windows.Forms.Panel();
             this.tvUnits = new System.Windows.Forms.TreeView();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.myPage1 = new banbantong.tool.MyPage();
+            this.myPage1 = new banbantong.tool.PageEx();
             this.panelLessonBg = new System.Windows.Forms.Panel();
             this.lblCurrentLesson = new System.Windows.Forms.Label();
             this.panel5 = new System.Windows.Forms.Panel();
-            this.myPageEx1 = new banbantong.tool.MyPageEx();
+            this.myPageEx1 = new banbantong.tool.PageEx();
             this.panelTab = new System.Windows.Forms.Panel();
             this.lblClassRes = new DevComponents.DotNetBar.LabelX();
             this.redTip1 = new banbantong.tool.redTip();
@@ -161,8 +161,8 @@ namespace banbantong
             this.myPage1.PreEnabled = true;
             this.myPage1.Size = new System.Drawing.Size(336, 33);
             this.myPage1.TabIndex = 3;
-            this.myPage1.PagePreClick += new banbantong.tool.MyPage.PagePreEventHandler(this.myPage1_PagePreClick);
-            this.myPage1.PageNextClick += new banbantong.tool.MyPage.PagePreEventHandler(this.myPage1_PageNextClick);
+            this.myPage1.PagePreClick += new banbantong.tool.PageEx.PagePreEventHandler(this.myPage1_PagePreClick);
+            this.myPage1.PageNextClick += new banbantong.tool.PageEx.PagePreEventHandler(this.myPage1_PageNextClick);
             // 
             // panelLessonBg
             // 
@@ -215,8 +215,8 @@ namespace banbantong
             this.myPageEx1.PreEnabled = true;
             this.myPageEx1.Size = new System.Drawing.Size(638, 33);
             this.myPageEx1.TabIndex = 8;
-            this.myPageEx1.PagePreClick += new banbantong.tool.MyPageEx.PagePreEventHandler(this.myPageEx1_PagePreClick);
-            this.myPageEx1.PageNextClick += new banbantong.tool.MyPageEx.PagePreEventHandler(this.myPageEx1_PageNextClick);
+            this.myPageEx1.PagePreClick += new banbantong.tool.PageEx.PagePreEventHandler(this.myPageEx1_PagePreClick);
+            this.myPageEx1.PageNextClick += new banbantong.tool.PageEx.PagePreEventHandler(this.myPageEx1_PageNextClick);
             // 
             // panelTab
             // 
@@ -460,8 +460,8 @@ namespace banbantong
         private System.Windows.Forms.Panel panelTab;
         private DevComponents.DotNetBar.LabelX labelScRes;
         private DevComponents.DotNetBar.LabelX labelMyRes;
-        private banbantong.tool.MyPage myPage1;
-        private banbantong.tool.MyPageEx myPageEx1;
+        private banbantong.tool.PageEx myPage1;
+        private banbantong.tool.PageEx myPageEx1;
         private System.ComponentModel.BackgroundWorker worker;
         private System.Windows.Forms.Panel panelTvParent;
         private System.ComponentModel.BackgroundWorker workerLoadData;

@@ -27,7 +27,7 @@ namespace banbantong
             get { return _lessonType; }
             set { _lessonType = value; }
         }
-        FrmMain pForm;
+        MainForm pForm;
         FrmDownProgress fpb;
         /// <summary>
         /// Tree rows per page, set in loadTreeView from the panel height.
@@ -86,7 +86,7 @@ namespace banbantong
         /// lessonFlag starts as "my", but selecting the saved article during Load raises
         /// AfterSelect, which switches to "teach" and loads that list.
         /// </summary>
-        public FrmLessonResource(FrmMain frmMain)
+        public FrmLessonResource(MainForm frmMain)
         {
             InitializeComponent();
             lessonFlag = "my";
@@ -1884,13 +1884,13 @@ namespace banbantong
                     // cache. Every other type is downloaded first unless the cached file exists.
                     if (FileUtils.IsMediaFile(ri.fileExt))
                     {
-                        ((FrmMain)(this.Parent.Parent.Parent)).OpenWin(ri);
+                        ((MainForm)(this.Parent.Parent.Parent)).OpenWin(ri);
                     }
                     else
                     {
                         if (fi.Exists)
                         {
-                            ((FrmMain)(this.Parent.Parent.Parent)).OpenWin(ri);
+                            ((MainForm)(this.Parent.Parent.Parent)).OpenWin(ri);
                         }
                         else
                         {
@@ -3124,9 +3124,9 @@ namespace banbantong
 
         private void lblCurrentLesson_Click(object sender, EventArgs e)
         {
-            // The form must be hosted exactly three parents below FrmMain. Changing that nesting
+            // The form must be hosted exactly three parents below MainForm. Changing that nesting
             // makes this cast, and the one in labelDoubleClick, throw.
-            FrmMain pf = (FrmMain)this.Parent.Parent.Parent;
+            MainForm pf = (MainForm)this.Parent.Parent.Parent;
             pf.lessonChange();
         }
 
@@ -3600,7 +3600,7 @@ namespace banbantong
         {
             // The check runs against the personal resources of the article stored in
             // LoginInfo.CourseInfo, not the node currently selected in the tree.
-            bool flag = EduResource.ResExist(resId);
+            bool flag = ResExist(resId);
             if (flag)
             {
                 FrmOkTip fot = new FrmOkTip();

@@ -509,10 +509,10 @@ namespace banbantong
         /// <param name="e"></param>
         private void labelQuit_Click(object sender, EventArgs e)
         {
-            frmMain.Visible = false;
+            if (frmMain != null) frmMain.Visible = false;
             // 最小化主窗口到系统栏
-            frmMain.WindowState = System.Windows.Forms.FormWindowState.Minimized;
-            frmMain.Hide();
+            if (frmMain != null) frmMain.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            if (frmMain != null) frmMain.Hide();
             this.Hide();
             this.ShowInTaskbar = false;
             //退出程序   
@@ -909,7 +909,7 @@ namespace banbantong
                         }
 
                         DialogResult = System.Windows.Forms.DialogResult.Yes;
-                        Close();
+                        (frmMain = new MainForm(this)).Show();
                 }
                 else
                 {

@@ -101,7 +101,7 @@ namespace banbantong
 						{
 							if (this.lessonList[i]["ResName"].ToString().Length > 15)
 							{
-								lessonRow.lessonName = this.GetSubString(this.lessonList[i]["ResName"].ToString(), 15);
+								lessonRow.lessonName = GetSubString(this.lessonList[i]["ResName"].ToString(), 15);
 							}
 							else
 							{

@@ -41,6 +41,36 @@ namespace banbantong
         {
             InitializeComponent();
             this.loginForm = loginForm;
+            BBTPublic.bbtMainForm = this;
+        }
+
+        /// <summary>
+        /// Opens a resource in the viewer.
+        /// </summary>
+        public void OpenWin(ResInfo resInfo)
+        {
+            if (pageForm == null || pageForm.IsDisposed)
+            {
+                pageForm = new PageForms(this);
+            }
+            pageForm.openForm(resInfo);
+            pageForm.Show();
+        }
+
+        /// <summary>
+        /// 课程切换.
+        /// </summary>
+        public void lessonChange()
+        {
+            linkLabel5_LinkClicked(null, null);
+        }
+
+        /// <summary>
+        /// Tells that the account has signed in on another computer.
+        /// </summary>
+        public void showMessage()
+        {
+            new FrmOkTip { label1 = { Text = "您的账号已在其他地方登录，请重新登录!" } }.Show();
         }
 
         private void MainForm_Load(object sender, EventArgs e)

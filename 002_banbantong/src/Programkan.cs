@@ -104,7 +104,7 @@ namespace banbantong
                     #endregion
 
                     #region 登录窗口
-                    loginNew loginFrm = new loginNew();
+                    FrmLogin loginFrm = new FrmLogin(null);
                     // Run blocks until loginFrm closes, and Main ends right after.
                     Application.Run(loginFrm);
                     #endregion

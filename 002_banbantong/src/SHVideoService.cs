@@ -46,6 +46,8 @@ namespace banbantong {
             }
         }
 
+        public JObject returnData { get; set; }
+
         public SHVideoService() {
             Get_uploadedMethodURL();
         }

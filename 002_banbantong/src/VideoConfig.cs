@@ -119,6 +119,22 @@ namespace banbantong
 
 
         /// <summary>
+        /// Turns the appliance's live broadcast on ("true") or off ("false"); true when it agrees.
+        /// </summary>
+        static public bool Set_LiveFlag(string flag)
+        {
+            try
+            {
+                string reply = new ServerHelper().PostData_2(SERVER_VIDEO_URL + "setLiveFlag", "{\"liveFlag\":\"" + flag + "\"}");
+                return reply != "01" && Newtonsoft.Json.Linq.JObject.Parse(reply)["returnCode"].ToString() == "1000";
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// ping ip
         /// </summary>
         /// <param name="strIpOrDName"></param>

@@ -11,6 +11,10 @@ namespace banbantong
         string uploadedMethod { get; set; }
         string UgID { get; set; }
         string FileName { get; set; }
+        /// <summary>
+        /// The appliance's reply to the last start (reqLiveUrl, reqLiveData for a live broadcast).
+        /// </summary>
+        JObject returnData { get; set; }
         bool TellDESStillAlive();
         bool StartRssTask(string strFimeName, ref string strMessage);
         bool StopTask();

@@ -171,6 +171,8 @@ namespace banbantong
         /// Construction blocks on a request for the FTP account. If that request fails, the FTP
         /// fields stay empty and StartRssTask refuses to start.
         /// </summary>
+        public JObject returnData { get; set; }
+
         public VideoService()
         {
             GetFTP_Data();
@@ -287,6 +289,7 @@ namespace banbantong
                     if (code == "1000")     //开始录制
                     {
                         bolResult = true;
+                        returnData = jObject;
                           #region 定时发送存活信息
 
                              TimeSpan startTimeSpan = TimeSpan.FromSeconds(0);

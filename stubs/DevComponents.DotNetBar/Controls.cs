@@ -76,6 +76,7 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get { return backgroundStyle; } }
 
         public Color SingleLineColor { get; set; }
+        public StringAlignment TextLineAlignment { get; set; }
 
         public StringAlignment TextAlignment
         {

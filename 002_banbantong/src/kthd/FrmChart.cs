@@ -285,7 +285,7 @@ namespace banbantong.kthd
             // Cancel leaves both the results and the screen unchanged.
             if (System.Windows.Forms.MessageBox.Show("数据清除后无法恢复，确定要清除吗？", "系统提示", System.Windows.Forms.MessageBoxButtons.OKCancel, MessageBoxIcon.Question)== DialogResult.Cancel)return;
           
-            banbantong.DAL.TeachTest.resultTable.Clear();
+            banbantong.kthd.TeachTest.resultTable.Clear();
             // Cleared before RunWorkerAsync so the completed handler keeps restarting the poll for
             // the new round.
             Stop = false;

@@ -905,6 +905,27 @@ namespace banbantong.tool
         /// Total number of resources, shown in lblCount. Setting it does not change pageSize or
         /// pageNo.
         /// </summary>
+        public bool PreEnabled
+        {
+            get { return lblPre.Enabled; }
+            set { lblPre.Enabled = value; }
+        }
+
+        public bool NextEnabled
+        {
+            get { return lblNext.Enabled; }
+            set { lblNext.Enabled = value; }
+        }
+
+        /// <summary>
+        /// The page text, such as "1/3".
+        /// </summary>
+        public string pageInfo
+        {
+            get { return lblPageNo.Text; }
+            set { lblPageNo.Text = value; }
+        }
+
         public int dataCount
         {
             get { return this._dataCount;}

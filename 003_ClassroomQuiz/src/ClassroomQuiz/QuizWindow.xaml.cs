@@ -8,7 +8,9 @@ using System.Threading;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using banbantong;
-using ClassroomQuiz.kthd;
+using banbantong.Settings;
+using ErrorLog;
+using banbantong.kthd;
 using ClassroomQuiz.Command;
 
 namespace ClassroomQuiz
@@ -157,22 +159,22 @@ namespace ClassroomQuiz
 
             AnswerCard.DAL.CardInfoDAL.InitResultTable();
 
-            KthdPublic.classId = bbtPublic.bbtConfig.classId;
-            KthdPublic.className = bbtPublic.bbtConfig.className;
+            KthdPublic.classId = banbantong.Settings.bbtConfig.classId;
+            KthdPublic.className = banbantong.Settings.bbtConfig.className;
 
 
             // These fields are filled once per control. Each start sets only examId, startTime and
             // examType, and each stop sets endTime.
-            examModel.articleId = bbtPublic.LoginInfo.CourseInfo["articleId"].ToString();
-            examModel.articleName = bbtPublic.LoginInfo.CourseInfo["articleName"].ToString();
+            examModel.articleId = LoginInfo.CourseInfo["articleId"].ToString();
+            examModel.articleName = LoginInfo.CourseInfo["articleName"].ToString();
             examModel.classId = KthdPublic.classId;
             examModel.className = KthdPublic.className;
-            examModel.courseId = bbtPublic.LoginInfo.CourseInfo["courseId"].ToString();
-            examModel.courseName = bbtPublic.LoginInfo.CourseInfo["courseName"].ToString();
+            examModel.courseId = LoginInfo.CourseInfo["courseId"].ToString();
+            examModel.courseName = LoginInfo.CourseInfo["courseName"].ToString();
             examModel.examFrom = "2";
             examModel.examName = "课堂测验";
-            examModel.userAccount = bbtPublic.LoginInfo.UserId;
-            examModel.userName = bbtPublic.LoginInfo.UserName;
+            examModel.userAccount = LoginInfo.UserId;
+            examModel.userName = LoginInfo.UserName;
         }
 
         /// <summary>
@@ -403,7 +405,7 @@ namespace ClassroomQuiz
 
         public void btnStop_Click(object sender, RoutedEventArgs e)
         {
-            TeachTest.StopTest(bbtPublic.bbtConfig.classId);
+            TeachTest.StopTest(banbantong.Settings.bbtConfig.classId);
             // IsStart must be false before the tallies are rebuilt so the poll loop stops feeding
             // the live labels.
             IsStart = false;

@@ -4,6 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Newtonsoft.Json.Linq;
 using banbantong;
+using banbantong.Settings;
+using ErrorLog;
 
 namespace ClassroomQuiz
 {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using banbantong;
+using banbantong.Settings;
+using ErrorLog;
 using banbantong.Utils;
 using Newtonsoft.Json.Linq;
 
