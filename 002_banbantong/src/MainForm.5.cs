@@ -289,12 +289,12 @@ namespace banbantong
             if (this.lessonFlag.Equals("xiaoben"))
             {
                 Icon_InitPageValue();
-                this.InitMyLessonList_Icon(1);
+                this.InitXiaoBen_Icon(1);
             }
             if (this.lessonFlag.Equals("class"))
             {
                 Icon_InitPageValue();
-                this.InitMyLessonList_Icon(1);
+                this.InitClassIcon(1);
             }
         }
 

@@ -233,6 +233,7 @@ namespace banbantong
             }
             lessonFlag = type;
             lessonList = new JArray();
+            lessonTotal = 0;
             panelList.Controls.Clear();
             panelIconList.Controls.Clear();
             panelTop1.uploadVisible = false;
@@ -269,7 +270,6 @@ namespace banbantong
                     loadResList(ServerConfig.SERVER_GET_CLASS_RES, null);
                     break;
             }
-            lessonTotal = lessonList.Count;
         }
 
         /// <summary>
@@ -321,6 +321,7 @@ namespace banbantong
                     lessonList.Add(res);
                 }
             }
+            lessonTotal = lessonList.Count;
         }
 
         /// <summary>

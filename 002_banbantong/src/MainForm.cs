@@ -236,7 +236,7 @@ namespace banbantong
                 lessonList.Add(jResource);
             }
 
-            this.lessonTotal = TeachKjList.Count + TeachXtList.Count + TeachTzList.Count;
+            this.lessonTotal = TeachKjList.Count + TeachXtList.Count + TeachTzList.Count + TeachJAList.Count;
 
         }
 

@@ -194,6 +194,10 @@ namespace DevComponents.DotNetBar.Controls
 
     public class Line : Control
     {
+        public Line()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
     }
 
     /// <summary>
@@ -207,6 +211,7 @@ namespace DevComponents.DotNetBar.Controls
 
         public CircularProgress()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             DoubleBuffered = true;
             timer.Tick += (s, e) => { step = (step + 1) % 12; Invalidate(); };
             timer.Start();
