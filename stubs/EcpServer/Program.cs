@@ -173,7 +173,7 @@ namespace EcpServer
 
         static void Log(string kind, Req r)
         {
-            List("log").Add(new JObject { ["kind"] = kind, ["time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["body"] = r.Body.Count > 0 ? (JToken)r.Body : new JObject(r.Form.AllKeys.Where(k => k != null).Select(k => new JProperty(k, r.Form[k]))) });
+            List("log").Add(new JObject { ["kind"] = kind, ["time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["body"] = r.Body.Count > 0 ? (JToken)r.Body : new JObject(r.Form.AllKeys.Concat(r.Query.AllKeys).Where(k => k != null).Distinct().Select(k => new JProperty(k, r[k]))) });
         }
 
         // ---------------------------------------------------------------- routing

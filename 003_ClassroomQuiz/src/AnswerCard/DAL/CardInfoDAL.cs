@@ -508,7 +508,7 @@ namespace AnswerCard.DAL
         /// <returns></returns>
         public static bool InitTable()
         {
-            string sql = " drop table if exists TB_CARD;";
+            string sql = "";
             sql += "CREATE TABLE TB_CARD(id INTEGER PRIMARY KEY AUTOINCREMENT ,cardId varchar(32),upTime varcahr(32),q1 varchar(32),q2 varchar(32),q3 varchar(32),q4 varchar(32),q5 varchar(32),q6 varchar(32),q7 varchar(32),q8 varchar(32),q9 varchar(32),q10 varchar(32),courseInfoId varchar(32),createTime varchar(32),studentId varchar(32))";
             return ExecuteNonQuery(sql);
         }
