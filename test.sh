@@ -7,4 +7,4 @@ dotnet build banbantong.sln -nologo -v q
 out=tests/banbantong.Tests/bin/Debug/net48
 cp ${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit* $out/
 cd $out
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" mono xunit.console.exe banbantong.Tests.dll -parallel none -noshadow "$@"
+MONO_IOMAP=all xvfb-run -a -s "-noreset -screen 0 1280x800x24" mono xunit.console.exe banbantong.Tests.dll -parallel none -noshadow "$@"

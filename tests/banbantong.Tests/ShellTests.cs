@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Windows.Forms;
+using banbantong.tool;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace banbantong.Tests
+{
+    [Collection("backend")]
+    public class ShellTests
+    {
+        private readonly Backend backend;
+
+        public ShellTests(Backend backend)
+        {
+            this.backend = backend;
+        }
+
+        private static FrmLogin SignIn(string account, string password)
+        {
+            FrmLogin login = new FrmLogin(null);
+            login.Show();
+            Ui.Field<TextBox>(login, "txtUserId").Text = account;
+            Ui.Field<TextBox>(login, "txtPassword").Text = password;
+            Ui.Call(login, "Login");
+            Ui.Pump();
+            return login;
+        }
+
+        [Fact]
+        public void A_wrong_password_shows_the_servers_message_and_no_main_window()
+        {
+            SignIn("teacher1", "wrong");
+            Assert.Null(Ui.Open<MainForm>());
+            Assert.Contains(Application.OpenForms.OfType<FrmOkTip>(), tip => tip.label1.Text == "用户名或密码错误");
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void Signing_in_opens_the_main_window_on_the_lesson_tree_and_the_lessons_teaching_resources()
+        {
+            FrmLogin login = SignIn("teacher1", "123456");
+            MainForm main = Ui.Open<MainForm>();
+            Assert.NotNull(main);
+            Assert.False(login.Visible);
+            Assert.Equal("第一实验小学", LoginInfo.userInfo["custName"].ToString());
+            TreeView tree = main.tvUnits;
+            Assert.Equal(new[] { "第一单元", "第二单元" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("G04C01V011U1L1", tree.SelectedNode.Tag);
+            Control.ControlCollection rows = Ui.Field<Panel>(main, "panelList").Controls;
+            Assert.Equal(new[] { "课件", "习题", "拓展", "导学案" }, rows.OfType<LessonGroup>().Select(g => g.groupName));
+            Assert.Equal(new[] { "识字课件", "课文插图", "课后练习", "电子课本节选", "导学案" }, rows.OfType<LessonRow>().Select(r => r.lessonName));
+            Ui.CloseAll();
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace banbantong.Tests
+{
+    /// <summary>
+    /// Reaches a form's own controls and handlers as its designer wired them.
+    /// </summary>
+    static class Ui
+    {
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        public static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Lets the queued window messages and worker completions run.
+        /// </summary>
+        public static void Pump(int milliseconds = 300)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        public static void CloseAll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
