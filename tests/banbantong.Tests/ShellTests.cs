@@ -48,8 +48,14 @@ namespace banbantong.Tests
             Assert.Equal(new[] { "第一单元", "第二单元" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("G04C01V011U1L1", tree.SelectedNode.Tag);
             Control.ControlCollection rows = Ui.Field<Panel>(main, "panelList").Controls;
-            Assert.Equal(new[] { "课件", "习题", "拓展", "导学案" }, rows.OfType<LessonGroup>().Select(g => g.groupName));
-            Assert.Equal(new[] { "识字课件", "课文插图", "课后练习", "电子课本节选", "导学案" }, rows.OfType<LessonRow>().Select(r => r.lessonName));
+            Assert.Equal(new[] { "课件", "习题", "拓展" }, rows.OfType<LessonGroup>().Select(g => g.groupName));
+            Assert.Equal(new[] { "识字课件", "课文插图", "生字卡片" }, rows.OfType<LessonRow>().Take(3).Select(r => r.lessonName));
+            PageEx pager = Ui.Field<PageEx>(main, "pageEx1");
+            Assert.Equal(2, pager.pageSize);
+            Ui.Call(pager, "lblNext_Click", pager, System.EventArgs.Empty);
+            Ui.Pump();
+            Assert.Equal(new[] { "导学案" }, rows.OfType<LessonGroup>().Select(g => g.groupName));
+            Assert.Equal("导学案", rows.OfType<LessonRow>().Last().lessonName);
             Ui.CloseAll();
         }
     }

@@ -18,7 +18,7 @@ namespace banbantong.tool
         public delegate void DelMyResClickEventHandler(object sender, EventArgs e);
 
         private readonly PictureBox picture = new PictureBox();
-        private readonly LinkLabel lblName = new LinkLabel();
+        private readonly Label lblName = new Label();
         private readonly Panel line = new Panel();
         private readonly FlowLayoutPanel panelButtons = new FlowLayoutPanel();
         private readonly LinkLabel btnDown, btnAdd, btnShareClass, btnShareXb, btnDel;
@@ -30,9 +30,11 @@ namespace banbantong.tool
             picture.Cursor = Cursors.Hand;
             picture.Click += (s, e) => { if (PicClick != null) PicClick(this, e); };
             picture.DoubleClick += (s, e) => { if (OpenClick != null) OpenClick(this, e); };
+            lblName.AutoSize = false;
             lblName.Dock = DockStyle.Bottom;
             lblName.Height = 20;
             lblName.TextAlign = ContentAlignment.MiddleCenter;
+            lblName.Cursor = Cursors.Hand;
             lblName.Click += (s, e) => { if (OpenClick != null) OpenClick(this, e); };
             line.Dock = DockStyle.Bottom;
             line.Height = 3;
