@@ -279,7 +279,7 @@ namespace banbantong
                     {
                         if (ext.Equals("ppt") || ext.Equals("pptx"))
                         {
-                            FrmOfficeViewError_2 form = Get_OpenForm("FrmOfficeViewError_2", resInfo.fileName) as FrmOfficeViewError_2;
+                            FrmOfficeViewError_2 form = Get_OpenForm("FrmOfficeViewError_2", resInfo) as FrmOfficeViewError_2;
                             if (form == null)
                             {
                                 form = new FrmOfficeViewError_2(this);
@@ -295,7 +295,7 @@ namespace banbantong
                         }
                         if (ext.Equals("docx") || ext.Equals("doc"))
                         {
-                            ViewForms.FrmWordView_2 form = this.Get_OpenForm("FrmWordView_2", resInfo.fileName) as ViewForms.FrmWordView_2;
+                            ViewForms.FrmWordView_2 form = this.Get_OpenForm("FrmWordView_2", resInfo) as ViewForms.FrmWordView_2;
                             if (form == null)
                             {
                                 form = new ViewForms.FrmWordView_2(this);
@@ -311,7 +311,7 @@ namespace banbantong
                         }
                         if (ext.Equals("xls") || ext.Equals("xlsx"))
                         {
-                            ViewForms.FrmXpViewOffice_2 form = this.Get_OpenForm("FrmXpViewOffice_2", resInfo.fileName) as ViewForms.FrmXpViewOffice_2;
+                            ViewForms.FrmXpViewOffice_2 form = this.Get_OpenForm("FrmXpViewOffice_2", resInfo) as ViewForms.FrmXpViewOffice_2;
                             if (form == null)
                             {
                                 form = new ViewForms.FrmXpViewOffice_2(this);
@@ -377,7 +377,7 @@ namespace banbantong
                     // case one media tab is reused, and OpenFile reloads it with the new file.
                     if (SystemVersion.IsWindowsXP)
                     {
-                        FrmMediaXP_2 form = Get_OpenForm("FrmMediaXP_2", resInfo.fileName) as FrmMediaXP_2;
+                        FrmMediaXP_2 form = Get_OpenForm("FrmMediaXP_2", resInfo) as FrmMediaXP_2;
 
                         if (form == null)
                         {
@@ -394,7 +394,7 @@ namespace banbantong
                     }
                     else
                     {
-                        FrmMedia_2 form = Get_OpenForm("FrmMedia_2", resInfo.fileName) as FrmMedia_2;
+                        FrmMedia_2 form = Get_OpenForm("FrmMedia_2", resInfo) as FrmMedia_2;
 
                         if (form == null)
                         {
@@ -485,7 +485,7 @@ namespace banbantong
                     // second failure ends in a message instead of looping.
                     if (ext.Equals("ppt") || ext.Equals("pptx"))
                     {
-                        FrmOfficeViewError_2 form1 = Get_OpenForm("FrmOfficeViewError_2", resInfo.fileName) as FrmOfficeViewError_2;
+                        FrmOfficeViewError_2 form1 = Get_OpenForm("FrmOfficeViewError_2", resInfo) as FrmOfficeViewError_2;
                         if (form1 == null)
                         {
                             form1 = new FrmOfficeViewError_2(this);
@@ -510,7 +510,7 @@ namespace banbantong
                     }
                     if (ext.Equals("docx") || ext.Equals("doc"))
                     {
-                        ViewForms.FrmWordView_2 form1 = this.Get_OpenForm("FrmWordView_2", resInfo.fileName) as ViewForms.FrmWordView_2;
+                        ViewForms.FrmWordView_2 form1 = this.Get_OpenForm("FrmWordView_2", resInfo) as ViewForms.FrmWordView_2;
                         if (form1 == null)
                         {
                             form1 = new ViewForms.FrmWordView_2(this);
@@ -636,18 +636,19 @@ namespace banbantong
         /// </summary>
         /// <param name="strFormName">窗口名</param>
         /// <param name="strFileName">文件名</param>
-        public ParentForm Get_OpenForm(string strFormName, string strFileName)
+        public ParentForm Get_OpenForm(string strFormName, ResInfo resInfo)
         {
             ParentForm open_form = null;
 
             for (int i = 0; i < this.tabControl1.Tabs.Count; i++)
             {
                 // Matching is by viewer type name only, so the first tab hosting that viewer is
-                // reused for any file. Its text is renamed and it is clicked, which also switches
+                // reused for any file. Its text and ResInfo are replaced and it is clicked, which also switches
                 // to it. Returns null when no such tab exists.
                 if (tabControl1.Tabs[i].AttachedControl.Name == strFormName)
                 {
-                    tabControl1.Tabs[i].Text = strFileName;
+                    tabControl1.Tabs[i].Text = resInfo.fileName;
+                    tabControl1.Tabs[i].Tag = resInfo;
                     tabControl1.Tabs[i].PerformClick();
 
                     open_form = this.tabControl1.Tabs[i].AttachedControl as ParentForm;
@@ -722,10 +723,10 @@ namespace banbantong
             try
             {
                 // Tabs without a Tag are ignored.
-                if (((TabControl)sender).SelectedTab.Tag != null)
+                if (e.TabItem.Tag != null)
                 {
-                    ParentForm frm = ((TabControl)sender).SelectedTab.AttachedControl as ParentForm;
-                    TabItem item = ((TabControl)sender).SelectedTab;
+                    ParentForm frm = e.TabItem.AttachedControl as ParentForm;
+                    TabItem item = e.TabItem;
 
                     if (frmChart != null)
                     {
@@ -940,6 +941,14 @@ namespace banbantong
             this.buttonGroup2.VideoRecord_Click += new tool.ButtonGroup.VideoRecord_ClickEventHandler(this.VideoRecord_Click);
             this.buttonGroup1.ClassExam_Click += new tool.ButtonGroup.ClassExam_ClickEventHandler(this.ClassExam_Click);
             this.buttonGroup2.ClassExam_Click += new tool.ButtonGroup.ClassExam_ClickEventHandler(this.ClassExam_Click);
+            foreach (tool.ButtonGroup group in new[] { this.buttonGroup1, this.buttonGroup2 })
+            {
+                group.NexPage_Click += new tool.ButtonGroup.NexPage_ClickEventHandler(this.NexPage_Click);
+                group.PrePage_Click += new tool.ButtonGroup.PrePage_ClickEventHandler(this.PrePage_Click);
+                group.Refresh_Click += new tool.ButtonGroup.Refresh_ClickEventHandler(this.Refresh_Click);
+                group.Shrink_Click += new tool.ButtonGroup.Shrink_ClickEventHandler(this.Shrink_Click);
+                group.Magnify_Click += new tool.ButtonGroup.Magnify_ClickEventHandler(this.Magnify_Click);
+            }
             // Detection decides whether the quiz button uses answer devices. "none" means no
             // device was found.
             banbantong.kthd.KthdPublic.InitCardDevice();
@@ -1488,7 +1497,7 @@ namespace banbantong
 
 
 
-            switch ((int)m.WParam)
+            switch (m.Msg == 0x0219 ? (int)m.WParam : 0)   // WM_DEVICECHANGE
             {
                 case (int)DeviceEvent.DBT_DEVICEARRIVAL:
                     break;
@@ -1552,7 +1561,7 @@ namespace banbantong
 
             if (ext.Equals("ppt") || ext.Equals("pptx"))
             {
-                FrmOfficeViewError_2 form1 = Get_OpenForm("FrmOfficeViewError_2", resInfo.fileName) as FrmOfficeViewError_2;
+                FrmOfficeViewError_2 form1 = Get_OpenForm("FrmOfficeViewError_2", resInfo) as FrmOfficeViewError_2;
                 if (form1 == null)
                 {
 
@@ -1570,7 +1579,7 @@ namespace banbantong
             }
             if (ext.Equals("docx") || ext.Equals("doc"))
             {
-                ViewForms.FrmWordView_2 form1 = this.Get_OpenForm("FrmWordView_2", resInfo.fileName) as ViewForms.FrmWordView_2;
+                ViewForms.FrmWordView_2 form1 = this.Get_OpenForm("FrmWordView_2", resInfo) as ViewForms.FrmWordView_2;
                 if (form1 == null)
                 {
                     form1 = new ViewForms.FrmWordView_2(this);

@@ -29,6 +29,7 @@ namespace banbantong
                 // those from the install log thread. In .NET 4 the process still terminates after
                 // this handler returns.
                 AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
+                Application.ThreadException += Application_ThreadException;
 
                 #region 检测升级
                 // A non-empty name means an update package is waiting. Its installer is started

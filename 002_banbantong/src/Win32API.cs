@@ -4,7 +4,8 @@ using System.Runtime.InteropServices;
 namespace banbantong
 {
     /// <summary>
-    /// user32 calls that send keys and the mouse wheel to the viewer in front.
+    /// user32 calls that bring the viewer in front and send it page keys and the mouse wheel.
+    /// Where there is no user32 (Mono on Linux) the calls do nothing.
     /// </summary>
     public class Win32API
     {
@@ -14,16 +15,36 @@ namespace banbantong
             Wheel = 0x0800
         }
 
-        [DllImport("user32.dll")]
-        public static extern bool SetForegroundWindow(IntPtr hWnd);
+        [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
+        private static extern bool NativeSetForegroundWindow(IntPtr hWnd);
 
-        [DllImport("user32.dll")]
-        public static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
+        [DllImport("user32.dll", EntryPoint = "keybd_event")]
+        private static extern void NativeKeybdEvent(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 
-        [DllImport("user32.dll")]
-        public static extern byte MapVirtualKey(uint uCode, uint uMapType);
+        [DllImport("user32.dll", EntryPoint = "MapVirtualKey")]
+        private static extern uint NativeMapVirtualKey(uint uCode, uint uMapType);
 
-        [DllImport("user32.dll")]
-        public static extern void mouse_event(MouseEventFlag flags, int dx, int dy, int data, UIntPtr extraInfo);
+        [DllImport("user32.dll", EntryPoint = "mouse_event")]
+        private static extern void NativeMouseEvent(MouseEventFlag flags, int dx, int dy, int data, UIntPtr extraInfo);
+
+        public static bool SetForegroundWindow(IntPtr hWnd)
+        {
+            try { return NativeSetForegroundWindow(hWnd); } catch (TypeLoadException) { return false; }
+        }
+
+        public static void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo)
+        {
+            try { NativeKeybdEvent(bVk, bScan, dwFlags, dwExtraInfo); } catch (TypeLoadException) { }
+        }
+
+        public static byte MapVirtualKey(uint uCode, uint uMapType)
+        {
+            try { return (byte)NativeMapVirtualKey(uCode, uMapType); } catch (TypeLoadException) { return 0; }
+        }
+
+        public static void mouse_event(MouseEventFlag flags, int dx, int dy, int data, UIntPtr extraInfo)
+        {
+            try { NativeMouseEvent(flags, dx, dy, data, extraInfo); } catch (TypeLoadException) { }
+        }
     }
 }

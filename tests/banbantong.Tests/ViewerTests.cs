@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Xunit;
+
+namespace banbantong.Tests
+{
+    [Collection("backend")]
+    public class ViewerTests
+    {
+        private readonly Backend backend;
+
+        public ViewerTests(Backend backend)
+        {
+            this.backend = backend;
+        }
+
+        private static ResInfo Resource(string name, string ext, string content)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + ext);
+            if (ext == "png")
+            {
+                using (Bitmap picture = new Bitmap(40, 30))
+                {
+                    picture.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            else
+            {
+                File.WriteAllText(path, content);
+            }
+            return new ResInfo { fileName = name, fileExt = ext, localPath = path, fileKey = name };
+        }
+
+        [Fact]
+        public void The_viewer_opens_one_tab_per_resource_with_its_viewer_and_a_closed_tab_leaves_the_other()
+        {
+            backend.SignIn();
+            PageForms viewer = new PageForms(null);
+            viewer.Show();
+            viewer.openForm(Resource("课文插图", "png", null));
+            viewer.openForm(Resource("识字课件", "txt", "日 月 水 火"));
+            Ui.Pump();
+            DevComponents.DotNetBar.TabControl tabs = viewer.tabControl1;
+            Assert.Equal(new[] { "PicViewForm", "FrmTxt_2" }, tabs.Tabs.Cast<TabItem>().Select(t => t.AttachedControl.Name));
+            Assert.Equal("日 月 水 火", tabs.Tabs[1].AttachedControl.Controls.OfType<TextBox>().Single().Text);
+            Assert.NotNull(tabs.Tabs[0].AttachedControl.Controls.OfType<PictureBox>().Single().Image);
+
+            tabs.Tabs[0].PerformClick();
+            Assert.Same(tabs.Tabs[0], tabs.SelectedTab);
+            Assert.Equal("课文插图", viewer.Text);
+
+            Ui.Call(viewer, "tabControl1_TabItemClose", tabs, new TabStripActionEventArgs(tabs.Tabs[1]));
+            TabItem left = Assert.Single(tabs.Tabs.Cast<TabItem>());
+            Assert.Equal("PicViewForm", left.AttachedControl.Name);
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void A_reused_viewer_tab_carries_the_newly_opened_resource()
+        {
+            backend.SignIn();
+            PageForms viewer = new PageForms(null);
+            ResInfo first = Resource("第一段", "mp3", ""), second = Resource("第二段", "wav", "");
+            viewer.openForm(first);
+            viewer.openForm(second);
+            TabItem tab = Assert.Single(viewer.tabControl1.Tabs.Cast<TabItem>());
+            Assert.Equal("第二段", tab.Text);
+            Assert.Same(second, tab.Tag);
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void The_whiteboard_draws_the_pens_stroke_on_the_viewers_picture_box()
+        {
+            backend.SignIn();
+            PageForms viewer = new PageForms(null);
+            viewer.Show();
+            viewer.openForm(Resource("课文插图", "png", null));
+            BoardTools_2 board = viewer.BoardToolsfrom.Controls.OfType<BoardTools_2>().Single();
+            board.Type = "Blue";
+            board.SetBoard();
+            // Windows captures the viewer under the board; Mono has no user32 for it, so the test
+            // gives the board its background as the capture would.
+            typeof(BoardTools_2).GetField("bg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(board, new Bitmap(200, 100));
+            board.WriteBoardActivate();
+            PictureBox box = viewer.BoardToolPictureBox;
+            board.drawPanel_MouseDown(box, new MouseEventArgs(MouseButtons.Left, 1, 20, 50, 0));
+            board.drawPanel_MouseMove(box, new MouseEventArgs(MouseButtons.Left, 0, 120, 50, 0));
+            board.drawPanel_MouseUp(box, new MouseEventArgs(MouseButtons.Left, 1, 120, 50, 0));
+            Bitmap canvas = (Bitmap)typeof(BoardTools_2).GetField("canvas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(board);
+            Assert.Equal(Color.Blue.ToArgb(), canvas.GetPixel(70, 50).ToArgb());
+            Assert.Equal(0, canvas.GetPixel(70, 80).A);
+            Ui.CloseAll();
+        }
+    }
+}
