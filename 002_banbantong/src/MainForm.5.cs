@@ -410,8 +410,8 @@ namespace banbantong
             List<ResInfo> resInfoList = new List<ResInfo>();
 
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "文档文件|*.doc;*。docx;*.ppt;*.pptx;*.xls;*.xlsx;*.txt;*.wps" +
-                         "|视频文件|*.mp4;*.mp3;*.mpg;*.wam;*.wav;*.3gp;*.wmv;*.rm;*.rmvb;*.asf;*.avi;" +
+            ofd.Filter = "文档文件|*.doc;*.docx;*.ppt;*.pptx;*.xls;*.xlsx;*.txt;*.wps" +
+                         "|视频文件|*.mp4;*.mp3;*.mpg;*.wma;*.wav;*.3gp;*.wmv;*.rm;*.rmvb;*.asf;*.avi;" +
                          "|图片文件|*.jpg; *.jpeg;*.bmp;*.png;*.gif;" +
                          "|所有文件(*.*)|*.doc;*.docx;*.ppt;*.pptx;*.xls;*.xlsx;*.txt;*.wps;*.jpg;*.png;*.gif;" +
                          "*.bmp;*.mp3;*.mp4;*.rm;*.rmvb;*.avi;*.asf;*.swf;*.flv;*.rar;*.zip;*.dps;*.pdf;*.et;*.dat;*.wmv;*.wav;" +

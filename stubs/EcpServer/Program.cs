@@ -367,7 +367,7 @@ namespace EcpServer
             {
                 ["ResId"] = resId, ["ResName"] = Path.GetFileNameWithoutExtension(fileName), ["ExtName"] = ext, ["upload"] = resId + "." + ext,
                 ["scope"] = fields["isPublic"] == "1" ? "upload" : "private", ["ResSourceName"] = fields["userName"], ["Creator"] = fields["userName"],
-                ["SpeciesId"] = "T002", ["CreateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["custId"] = fields["custId"]
+                ["SpeciesId"] = "T01,T002;", ["CreateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["custId"] = fields["custId"]
             });
             MyRes(fields["userAccount"]).Add(new JObject { ["ResId"] = resId, ["resourceType"] = fields["resourceType"], ["courseListId"] = fields["parentId"] });
             return new JObject { ["Status"] = "0", ["Msg"] = "上传成功", ["ResId"] = resId };
@@ -428,8 +428,7 @@ namespace EcpServer
                     return Ok(null);
                 case "getTeachingRes":
                     {
-                        string species = (r["speciesId"] ?? "").Split(',').Last().TrimEnd(';');
-                        return Ok(seed["resources"].Cast<JObject>().Where(x => (string)x["scope"] == "teach" && (string)x["SpeciesId"] == species).Select(x => Row(x, (string)x["SpeciesId"], r.BaseUrl)));
+                        return Ok(seed["resources"].Cast<JObject>().Where(x => (string)x["scope"] == "teach" && (string)x["SpeciesId"] == r["speciesId"]).Select(x => Row(x, (string)x["SpeciesId"], r.BaseUrl)));
                     }
                 case "getMyRes":
                     return Ok(MyRes((string)user["userAccount"]).Where(m => (string)m["resourceType"] == r["resourceType"] && (string)m["courseListId"] == r["courseListId"])

@@ -17,6 +17,7 @@ namespace banbantong.Tests
     public sealed class Backend : IDisposable
     {
         public readonly string StateDir = Path.Combine(Path.GetTempPath(), "ecp-" + Guid.NewGuid().ToString("N"));
+        public readonly string DataDir;
         private readonly Process server;
 
         public Backend()
@@ -26,6 +27,7 @@ namespace banbantong.Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
+            DataDir = Path.Combine(root, "stubs/EcpServer/data");
             server = Process.Start(new ProcessStartInfo("mono", Path.Combine(root, "stubs/EcpServer/bin/Debug/net48/EcpServer.exe") + " 8081 8090 80 --state " + StateDir) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {

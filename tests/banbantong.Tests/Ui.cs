@@ -34,6 +34,24 @@ namespace banbantong.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the next message box as a teacher would.
+        /// </summary>
+        public static void Answer(DialogResult result)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    timer.Stop();
+                    box.DialogResult = result;
+                }
+            };
+            timer.Start();
+        }
+
         public static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();

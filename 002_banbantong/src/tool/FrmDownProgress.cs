@@ -46,6 +46,19 @@ namespace banbantong.tool
             set { labelInitInfo.Text = value; }
         }
 
+        /// <summary>
+        /// The callers end the dialog by disposing it; it is closed first, so that the window it
+        /// kept disabled is enabled again.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal)
+            {
+                Close();
+            }
+            base.Dispose(disposing);
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (worker != null && worker.IsBusy)

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using banbantong.tool;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace banbantong.Tests
+{
+    [Collection("backend")]
+    public class MyResourceTests
+    {
+        private readonly Backend backend;
+
+        public MyResourceTests(Backend backend)
+        {
+            this.backend = backend;
+        }
+
+        private static MainForm Main()
+        {
+            FrmLogin login = new FrmLogin(null);
+            login.Show();
+            Ui.Field<TextBox>(login, "txtUserId").Text = "teacher1";
+            Ui.Field<TextBox>(login, "txtPassword").Text = "123456";
+            Ui.Call(login, "Login");
+            Ui.Pump();
+            return Ui.Open<MainForm>();
+        }
+
+        private static List<LessonRow> Rows(MainForm main)
+        {
+            return Ui.Field<Panel>(main, "panelList").Controls.OfType<LessonRow>().ToList();
+        }
+
+        private static void Show(MainForm main, string tab)
+        {
+            Ui.Call(main, tab, main, EventArgs.Empty);
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void An_uploaded_file_is_listed_in_my_resources_and_deleting_it_removes_it()
+        {
+            MainForm main = Main();
+            string file = Path.Combine(Path.GetTempPath(), "春天的教案.txt");
+            File.WriteAllText(file, "春天来了");
+            typeof(MainForm).GetField("uploadType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, "2");
+            DoWorkEventArgs work = new DoWorkEventArgs(new List<ResInfo> { new ResInfo { localPath = file, fileName = "春天的教案.txt" } });
+            Ui.Call(main, "uploadWorker_DoWork", main, work);
+            Assert.True((bool)work.Result);
+            Ui.Call(main, "uploadWorker_RunWorkerCompleted", main, new RunWorkerCompletedEventArgs(work.Result, null, false));
+            Ui.Pump();
+            LessonRow uploaded = Assert.Single(Rows(main), r => r.lessonName == "春天的教案");
+
+            Ui.Answer(DialogResult.Yes);
+            Ui.Call(main, "labelDelClick", uploaded, EventArgs.Empty);
+            Ui.Pump(1500);
+            Assert.DoesNotContain(Rows(main), r => r.lessonName == "春天的教案");
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void A_region_resource_added_to_my_resources_shows_there()
+        {
+            MainForm main = Main();
+            Show(main, "lblAreaRes_Click");
+            LessonRow region = Assert.Single(Rows(main), r => r.lessonName == "区域优秀课件");
+            Ui.Call(main, "AddClick", region, EventArgs.Empty);
+            Show(main, "labelMyRes_Click");
+            Assert.Contains(Rows(main), r => r.lessonName == "区域优秀课件");
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void Opening_a_resource_downloads_it_to_temp_and_shows_it_in_the_viewer()
+        {
+            MainForm main = Main();
+            string cached = Path.Combine(Application.StartupPath, "temp", "R003.txt");
+            File.Delete(cached);
+            Directory.CreateDirectory(Path.GetDirectoryName(cached));
+            LessonRow row = Rows(main).Single(r => r.lessonName == "课后练习");
+            Ui.Call(main, "labelDoubleClick", row, EventArgs.Empty);
+            Ui.Pump();
+            Assert.Equal(File.ReadAllBytes(Path.Combine(backend.DataDir, "files", "exercise.txt")), File.ReadAllBytes(cached));
+            PageForms viewer = Ui.Open<PageForms>();
+            Assert.Equal("FrmTxt_2", viewer.tabControl1.SelectedTab.AttachedControl.Name);
+            Ui.CloseAll();
+        }
+    }
+}
