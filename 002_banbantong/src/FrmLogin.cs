@@ -872,6 +872,10 @@ namespace banbantong
                     LoginInfo.gradeName = jsonArray[0]["gradeName"].ToString();
                     LoginInfo.courseId = jsonArray[0]["courseId"].ToString();
                     LoginInfo.versionId = jsonArray[0]["versionId"].ToString();
+                    UserAuth.UserId = LoginInfo.UserId;
+                    UserAuth.openId = result["userId"].ToString();
+                    UserAuth.password = LoginInfo.password;
+                    PublicClass.Get_LoginInfo();//教师信息、班级列表
 
                         new Thread(new ThreadStart(BBTPublic.clientLoginLog)).Start();
                         try

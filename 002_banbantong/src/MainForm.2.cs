@@ -534,6 +534,7 @@ namespace banbantong
                 // For local recordings picUrl is "local", not a URL.
                 largeView.picUrl = this.Icon_LessonList[i]["IconUrl"].ToString();
                 largeView.ShareClassClick += new banbantong.tool.LargeView.ShareClassClickEventHandler(this.ShareClassClick);
+                largeView.AddMyResClick += new banbantong.tool.LargeView.AddMyResClickEventHandler(this.IconAddMyRes);
                 this.panelIconList.Controls.Add(largeView);
             }
         }
@@ -690,6 +691,7 @@ namespace banbantong
                 largeView.DownClick += new banbantong.tool.LargeView.DownClickEventHandler(this.DownClick);
                 largeView.picUrl = this.Icon_LessonList[i]["IconUrl"].ToString();
                 largeView.ShareClassClick += new banbantong.tool.LargeView.ShareClassClickEventHandler(this.ShareClassClick);
+                largeView.AddMyResClick += new banbantong.tool.LargeView.AddMyResClickEventHandler(this.IconAddMyRes);
                 this.panelIconList.Controls.Add(largeView);
             }
         }

@@ -242,6 +242,7 @@ namespace banbantong
             busy.progressText = "正在加载数据，请稍候...";
             progressForm = busy;
             progressForm.ShowDialog(this);
+            loadingPanel.Visible = false;
             LoginInfo.Tnum = type == "teach" ? "0" : type == "my" ? "1" : type == "quyu" ? "3" : "2";
         }
 
@@ -383,6 +384,15 @@ namespace banbantong
         private void upload_Click(object sender, EventArgs e) { uploadType = "2"; panelTop1_UpLoadClick(sender, e); }
         private void uploadDzkb_Click(object sender, EventArgs e) { uploadType = "18"; panelTop1_UpLoadClick(sender, e); }
         private void upload_Click_2(object sender, EventArgs e) { uploadType = "9"; panelTop1_UpLoadClick(sender, e); }
+
+        /// <summary>
+        /// The icon view's upload button uploads into the category tab that is chosen.
+        /// </summary>
+        private void panelTop1_Upload(object sender, EventArgs e)
+        {
+            uploadType = panelTop1.resClass == "dzkb" ? "18" : panelTop1.resClass == "lp" ? "9" : "2";
+            panelTop1_UpLoadClick(sender, e);
+        }
 
         /// <summary>
         /// Adds a resource to my resources (addMyRes) unless it is there already.

@@ -260,7 +260,7 @@ namespace banbantong
             this.panelTop1.Size = new System.Drawing.Size(690, 34);
             this.panelTop1.Visible = false;
             this.panelTop1.LabelClick += new banbantong.tool.PanelTop.LabelClickEventHandler(this.panelTop1_LabelClick);
-            this.panelTop1.UpLoadClick += new banbantong.tool.PanelTop.UploadEventHandler(this.panelTop1_UpLoadClick);
+            this.panelTop1.UpLoadClick += new banbantong.tool.PanelTop.UploadEventHandler(this.panelTop1_Upload);
             this.panelList.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.panelList.Location = new System.Drawing.Point(14, 51);
             this.panelList.Name = "panelList";

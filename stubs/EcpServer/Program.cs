@@ -292,7 +292,7 @@ namespace EcpServer
             string ext = (string)res["ExtName"];
             string url = baseUrl + "download?resId=" + res["ResId"];
             FileInfo file = new FileInfo(FilePath(res));
-            return new JObject
+            JObject row = new JObject
             {
                 ["ResId"] = res["ResId"], ["ResName"] = res["ResName"], ["ExtName"] = ext, ["FileUrl"] = url,
                 ["IconUrl"] = ext == "png" || ext == "jpg" ? url : "", ["CreateTime"] = res["CreateTime"] ?? "2026-12-01 08:00:00",
@@ -300,6 +300,9 @@ namespace EcpServer
                 ["ResSourceName"] = res["ResSourceName"], ["SpeciesId"] = res["SpeciesId"], ["Creator"] = res["Creator"],
                 ["DataType"] = res["DataType"] ?? "", ["RESOURCETYPE"] = resourceType
             };
+            // Region, school and class rows (type "1") carry no SpeciesId: the client lists only those.
+            if (resourceType == "1") row.Remove("SpeciesId");
+            return row;
         }
 
         static IEnumerable<JObject> AllResources()

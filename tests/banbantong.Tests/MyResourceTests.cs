@@ -55,6 +55,7 @@ namespace banbantong.Tests
             Ui.Call(main, "uploadWorker_RunWorkerCompleted", main, new RunWorkerCompletedEventArgs(work.Result, null, false));
             Ui.Pump();
             LessonRow uploaded = Assert.Single(Rows(main), r => r.lessonName == "春天的教案");
+            Assert.False(Ui.Field<Label>(main, "loadingPanel").Visible);
 
             Ui.Answer(DialogResult.Yes);
             Ui.Call(main, "labelDelClick", uploaded, EventArgs.Empty);
