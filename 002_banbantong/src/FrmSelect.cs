@@ -13,17 +13,15 @@ namespace banbantong
     public class FrmSelect : Form
     {
         private readonly PageForms pageForms;
-        private readonly FlowLayoutPanel panelList = new FlowLayoutPanel();
+        private readonly Panel panelList = new Panel();
 
         public FrmSelect(object unitTag, PageForms pageForms)
         {
             this.pageForms = pageForms;
             panelList.Dock = DockStyle.Fill;
             panelList.AutoScroll = true;
-            panelList.FlowDirection = FlowDirection.TopDown;
-            panelList.WrapContents = false;
             Controls.Add(panelList);
-            ClientSize = new Size(520, 480);
+            ClientSize = new Size(760, 480);
             StartPosition = FormStartPosition.CenterScreen;
             TopMost = true;
             Name = "FrmSelect";
@@ -35,7 +33,7 @@ namespace banbantong
                 string species = item["SpeciesId"].ToString();
                 bool header = species == "KJ" || species == "XT" || species == "TZZY" || species == "JA";
                 LessonRow row = new LessonRow();
-                row.Size = new Size(490, 34);
+                row.Bounds = new Rectangle(0, panelList.Controls.Count * 34, 730, 34);
                 row.Tag = item;
                 if (header)
                 {
@@ -47,6 +45,7 @@ namespace banbantong
                     row.lessonName = item["ResName"].ToString();
                     row.lessonImageLocation = item["ExtName"].ToString();
                     row.LabelDoubleClick += new LessonRow.LabelDoubleClickEventHandler(frmMain.OpenClick);
+                    row.LabelDoubleClick += (s, e) => Close();
                 }
                 panelList.Controls.Add(row);
             }
