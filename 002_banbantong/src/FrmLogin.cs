@@ -409,13 +409,10 @@ namespace banbantong
 
                     LoginInfo.versionId = jsonArray[0]["versionId"].ToString();
 
-                    timer1.Stop();
-                    DialogResult = System.Windows.Forms.DialogResult.Yes;
-                    Close();
+                    e.Result = DialogResult.Yes;
                     return;
                 }
-
-
+                Thread.Sleep(1000);
             }
 
         }
@@ -433,7 +430,7 @@ namespace banbantong
                 string pngPath = null;
                 try
                 {
-                    pngPath = @"http://www.school-portal.example/qr-code-login!getQrCodeAjaxClient.do?sessionId=" + sessionId
+                    pngPath = "http://" + HostInfo.HostAddress + @"/qr-code-login!getQrCodeAjaxClient.do?sessionId=" + sessionId
                         + "&equipmentCode=" + LoginInfo.equipmentCode;
                     pictureBox1.Load(pngPath);
                 }
@@ -463,9 +460,10 @@ namespace banbantong
             }
             else
             {
-                if (this.DialogResult == DialogResult.Yes)
+                if (DialogResult.Yes.Equals(e.Result))
                 {
-
+                    timer1.Stop();
+                    (frmMain = new MainForm(this)).Show();
                     if (frmMain != null)
                     {
 
@@ -498,6 +496,7 @@ namespace banbantong
         private void FrmLogin_Shown(object sender, EventArgs e)
         {
             sessionId = Guid.NewGuid().ToString().Replace("-", "");
+            initWorker.RunWorkerAsync();//二维码
 
             this.TopMost = false;
         }
@@ -543,7 +542,7 @@ namespace banbantong
                 try
                 {
                     DeleteDirAllFile(Application.StartupPath + "\\temp\\"); //删除临时文件
-                    pngPath = @"http://www.school-portal.example/qr-code-login!getQrCodeAjaxClient.do?sessionId=" + sessionId
+                    pngPath = "http://" + HostInfo.HostAddress + @"/qr-code-login!getQrCodeAjaxClient.do?sessionId=" + sessionId
                         + "&equipmentCode=" + LoginInfo.equipmentCode;
                     Stream stream = WebRequest.Create(pngPath).GetResponse().GetResponseStream();
                     image1 = Image.FromStream(stream);
@@ -872,10 +871,6 @@ namespace banbantong
                     LoginInfo.gradeName = jsonArray[0]["gradeName"].ToString();
                     LoginInfo.courseId = jsonArray[0]["courseId"].ToString();
                     LoginInfo.versionId = jsonArray[0]["versionId"].ToString();
-                    UserAuth.UserId = LoginInfo.UserId;
-                    UserAuth.openId = result["userId"].ToString();
-                    UserAuth.password = LoginInfo.password;
-                    PublicClass.Get_LoginInfo();//教师信息、班级列表
 
                         new Thread(new ThreadStart(BBTPublic.clientLoginLog)).Start();
                         try
@@ -1019,7 +1014,7 @@ namespace banbantong
         private void label6_Click(object sender, EventArgs e)
         {
            
-            System.Diagnostics.Process.Start(@"http://www.school-portal.example/main!JumpRegister.do?flag=1");
+            System.Diagnostics.Process.Start("http://" + HostInfo.HostAddress + @"/main!JumpRegister.do?flag=1");
 
         }
 
@@ -1031,7 +1026,7 @@ namespace banbantong
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(@"http://www.school-portal.example/main!JumpRegister.do?flag=2");
+            System.Diagnostics.Process.Start("http://" + HostInfo.HostAddress + @"/main!JumpRegister.do?flag=2");
         }
 
         

@@ -42,6 +42,11 @@ namespace banbantong
             InitializeComponent();
             this.loginForm = loginForm;
             BBTPublic.bbtMainForm = this;
+            // The teacher's classes (LoginInfo.classList) come from the teacher-info call.
+            UserAuth.UserId = LoginInfo.UserId;
+            UserAuth.openId = LoginInfo.userInfo["userId"].ToString();
+            UserAuth.password = LoginInfo.password;
+            PublicClass.Get_LoginInfo();
         }
 
         /// <summary>

@@ -41,6 +41,9 @@ namespace banbantong.Tests
                     Thread.Sleep(100);
                 }
             }
+            // Every login window of the run leaves its QR image response open, as the program's
+            // single one does; more connections per host keep later requests from queuing.
+            ServicePointManager.DefaultConnectionLimit = 100;
             Assert.True(PublicClass.Get_ServerConfig());
             HostInfo.HostAddress = new Uri(ServerConfig.SERVER_BASE_URL).Host;
         }

@@ -37,6 +37,21 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void Confirming_the_QR_code_on_the_phone_opens_the_main_window()
+        {
+            FrmLogin login = new FrmLogin(null);
+            login.Show();
+            Ui.Pump(1500);
+            string sessionId = Ui.Field<string>(login, "sessionId");
+            Assert.Null(Ui.Open<MainForm>());
+            new System.Net.WebClient().DownloadString("http://127.0.0.1/qr-code-login!confirm.do?sessionId=" + sessionId + "&userAccount=teacher1");
+            Ui.Pump(2500);
+            Assert.NotNull(Ui.Open<MainForm>());
+            Assert.Equal("teacher1", LoginInfo.UserId);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void Signing_in_opens_the_main_window_on_the_lesson_tree_and_the_lessons_teaching_resources()
         {
             FrmLogin login = SignIn("teacher1", "123456");
