@@ -146,8 +146,8 @@ namespace banbantong
             }
             else
             {
-                this.cmbProvince.ValueMember = "Code";
-                this.cmbProvince.DisplayMember = "Name";
+                this.cmbCity.ValueMember = "Code";
+                this.cmbCity.DisplayMember = "Name";
                 object obj2 = JsonConvert.DeserializeObject(str2);
                 JObject obj3 = JObject.Parse(str2);
                 string str3 = obj3["Status"].ToString();
@@ -193,8 +193,8 @@ namespace banbantong
             }
             else
             {
-                this.cmbProvince.ValueMember = "Code";
-                this.cmbProvince.DisplayMember = "Name";
+                this.cmbCountry.ValueMember = "Code";
+                this.cmbCountry.DisplayMember = "Name";
                 object obj2 = JsonConvert.DeserializeObject(str2);
                 JObject obj3 = JObject.Parse(str2);
                 string str3 = obj3["Status"].ToString();
@@ -236,8 +236,8 @@ namespace banbantong
             }
             else
             {
-                this.cmbProvince.ValueMember = "Code";
-                this.cmbProvince.DisplayMember = "Name";
+                this.cmbSchool.ValueMember = "Code";
+                this.cmbSchool.DisplayMember = "Name";
                 object obj2 = JsonConvert.DeserializeObject(str2);
                 JObject obj3 = JObject.Parse(str2);
                 string str3 = obj3["Status"].ToString();
@@ -558,8 +558,8 @@ namespace banbantong
             }
             else
             {
-                this.cmbProvince.ValueMember = "Code";
-                this.cmbProvince.DisplayMember = "Name";
+                this.cmbSchool.ValueMember = "Code";
+                this.cmbSchool.DisplayMember = "Name";
                 object obj2 = JsonConvert.DeserializeObject(str2);
                 JObject obj3 = JObject.Parse(str2);
                 string str3 = obj3["Status"].ToString();

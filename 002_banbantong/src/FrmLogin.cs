@@ -73,6 +73,7 @@ namespace banbantong
         private void Form1_Load(object sender, EventArgs e)
         {
               lblVersionInfo.Text = "版本:V" + BBTPublic.bbtVersion;
+              InitData();//激活状态
         }
 
         /// <summary>

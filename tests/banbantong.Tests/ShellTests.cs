@@ -52,6 +52,38 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void The_activation_window_stays_not_activated_when_the_server_refuses_and_cascades_to_the_school()
+        {
+            FrmLogin login = new FrmLogin(null);
+            login.Show();
+            Ui.Pump();
+            Ui.Call(login, "label3_Click", login, System.EventArgs.Empty);
+            FrmActivate activate = Ui.Open<FrmActivate>();
+            Assert.Equal("未激活", Ui.Field<Label>(activate, "lblActivateStatus").Text);
+            Assert.False(AppActivate.IsActivated);
+            ComboBox city = Ui.Field<ComboBox>(activate, "cmbCity");
+            city.SelectedIndex = 1;
+            ComboBox country = Ui.Field<ComboBox>(activate, "cmbCountry");
+            country.SelectedIndex = 1;
+            Assert.Equal(new[] { "--请选择学校--", "第一实验小学" }, Ui.Field<ComboBox>(activate, "cmbSchool").Items.Cast<object>().Select(i => i.ToString()));
+            Assert.Equal("Code", city.ValueMember);
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void Quitting_reports_the_teaching_time_to_both_endpoints()
+        {
+            SignIn("teacher1", "123456");
+            Ui.Call(Ui.Open<MainForm>(), "ExitApp");
+            JToken[] reports = backend.State["log"].Where(l => (string)l["kind"] == "saveTeachLonger").ToArray();
+            Assert.Equal(2, reports.Length);
+            Assert.Equal("teacher1", (string)reports[0]["body"]["Params"]["userAccount"]);
+            Assert.Equal("teacher1", (string)reports[1]["body"]["userAccount"]);
+            Assert.Equal(LoginInfo.startTime, (string)reports[1]["body"]["startTime"]);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void Signing_in_opens_the_main_window_on_the_lesson_tree_and_the_lessons_teaching_resources()
         {
             FrmLogin login = SignIn("teacher1", "123456");
