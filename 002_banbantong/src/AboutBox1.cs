@@ -10,6 +10,9 @@ namespace banbantong
     {
         public AboutBox1()
         {
+            Button okButton = new Button { Text = "确定", Dock = DockStyle.Bottom, Height = 30, DialogResult = DialogResult.OK };
+            Controls.Add(okButton);
+            AcceptButton = CancelButton = okButton;
             Controls.Add(new Label
             {
                 Dock = DockStyle.Fill,

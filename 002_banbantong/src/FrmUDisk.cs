@@ -22,6 +22,9 @@ namespace banbantong
             listFiles.Font = new Font("微软雅黑", 11F);
             listFiles.DoubleClick += (s, e) => { if (listFiles.SelectedItem != null) BBTPublic.openFile((string)listFiles.SelectedItem); };
             Controls.Add(listFiles);
+            Button btnClose = new Button { Text = "关闭", Dock = DockStyle.Bottom, Height = 30, DialogResult = DialogResult.Cancel };
+            Controls.Add(btnClose);
+            CancelButton = btnClose;
             ClientSize = new Size(520, 420);
             StartPosition = FormStartPosition.CenterScreen;
             Name = "FrmUDisk";
