@@ -431,7 +431,7 @@ namespace EcpServer
                     return Ok(null);
                 case "getTeachingRes":
                     {
-                        return Ok(seed["resources"].Cast<JObject>().Where(x => (string)x["scope"] == "teach" && (string)x["SpeciesId"] == r["speciesId"]).Select(x => Row(x, (string)x["SpeciesId"], r.BaseUrl)));
+                        return Ok(seed["resources"].Cast<JObject>().Where(x => (string)x["scope"] == "teach" && (string)x["SpeciesId"] == r["speciesId"] && (string)x["courseId"] == r["courseId"]).Select(x => Row(x, (string)x["SpeciesId"], r.BaseUrl)));
                     }
                 case "getMyRes":
                     return Ok(MyRes((string)user["userAccount"]).Where(m => (string)m["resourceType"] == r["resourceType"] && (string)m["courseListId"] == r["courseListId"])

@@ -40,7 +40,7 @@ namespace banbantong.tool
             comboVolume.SetBounds(232, 4, 160, 24);
             comboVolume.DropDownStyle = ComboBoxStyle.DropDownList;
             comboVolume.Visible = false;
-            comboVolume.SelectionChangeCommitted += (s, e) => { if (VersionRowComboSelectedIndexChangeClick != null) VersionRowComboSelectedIndexChangeClick(this, e); };
+            comboVolume.SelectedIndexChanged += (s, e) => { if (comboVolume.SelectedIndex >= 0 && VersionRowComboSelectedIndexChangeClick != null) VersionRowComboSelectedIndexChangeClick(this, e); };
             lblProgress.SetBounds(400, 6, 200, 22);
             lblProgress.TextAlign = ContentAlignment.MiddleLeft;
             Click += (s, e) => { if (VersionRowClick != null) VersionRowClick(this, e); };

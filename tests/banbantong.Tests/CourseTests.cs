@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using banbantong.tool;
+using Xunit;
+
+namespace banbantong.Tests
+{
+    [Collection("backend")]
+    public class CourseTests
+    {
+        private readonly Backend backend;
+
+        public CourseTests(Backend backend)
+        {
+            this.backend = backend;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        [Fact]
+        public void Choosing_a_second_course_saves_both_and_clearing_empties_the_course_list()
+        {
+            backend.SignIn("teacher2");
+            FrmKcsz kcsz = new FrmKcsz { pForm = new FrmLessonSelect() };
+            kcsz.Show();
+            Ui.Pump(1500);
+            Ui.Call(kcsz, "course_Click", All(kcsz).OfType<Label>().First(l => l.Text == "数学"), EventArgs.Empty);
+            Ui.Pump(1000);
+            VersionRow version = All(kcsz).OfType<VersionRow>().First(v => v.versionName == "人教版");
+            version.versionChecked = true;
+            Ui.Call(kcsz, "versionCheckedChanged", version, EventArgs.Empty);
+            Ui.Call(kcsz, "btnOk_Click", kcsz, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, kcsz.DialogResult);
+            Assert.Equal(new[] { "G04C02V011", "G10C02V021" }, LoginInfo.eduConfList.Select(c => (string)c["volumeId"]));
+
+            FrmKcsz clearing = new FrmKcsz { pForm = new FrmLessonSelect() };
+            clearing.Show();
+            Ui.Pump(1500);
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(clearing, "delCourse1_Click", clearing, EventArgs.Empty);
+            Assert.Empty(LoginInfo.eduConfList);
+            Ui.CloseAll();
+        }
+    }
+}
