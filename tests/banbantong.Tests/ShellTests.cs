@@ -41,11 +41,11 @@ namespace banbantong.Tests
         {
             FrmLogin login = new FrmLogin(null);
             login.Show();
-            Ui.Pump(1500);
+            Ui.PumpUntil(() => Ui.Field<System.ComponentModel.BackgroundWorker>(login, "backgroundWorker1").IsBusy);
             string sessionId = Ui.Field<string>(login, "sessionId");
             Assert.Null(Ui.Open<MainForm>());
             new System.Net.WebClient().DownloadString("http://127.0.0.1/qr-code-login!confirm.do?sessionId=" + sessionId + "&userAccount=teacher1");
-            Ui.Pump(2500);
+            Ui.PumpUntil(() => Ui.Open<MainForm>() != null);
             Assert.NotNull(Ui.Open<MainForm>());
             Assert.Equal("teacher1", LoginInfo.UserId);
             Ui.CloseAll();

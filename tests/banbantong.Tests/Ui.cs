@@ -35,6 +35,17 @@ namespace banbantong.Tests
         }
 
         /// <summary>
+        /// Lets the UI run until the condition holds, for at most ten seconds.
+        /// </summary>
+        public static void PumpUntil(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Pump(100);
+            }
+        }
+
+        /// <summary>
         /// Answers the next message box as a teacher would.
         /// </summary>
         public static void Answer(DialogResult result)
