@@ -1,4 +1,6 @@
 using banbantong;
+using banbantong.Settings;
+using ErrorLog;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -137,12 +139,12 @@ namespace skpages
                     sendStr += "&livestatus=1";
                 }
 
-                String strResult = server.PostData_test(ServerConfig.OnLinePlayerVoide, sendStr.ToString());
+                String strResult = server.PostData_test(ServerConfig.SERVER_Online_SeeUserService, sendStr.ToString());
                 // An empty reply or "01" counts as failure. The return contract is an empty string
                 // for success and a message text otherwise.
                 if (String.IsNullOrEmpty(strResult) || strResult == "01")
                 {
-                    return "提交直播信息时出错：serverHelper.PostData_test(" + ServerConfig.OnLinePlayerVoide + ", " + sendStr.ToString() + ")";
+                    return "提交直播信息时出错：serverHelper.PostData_test(" + ServerConfig.SERVER_Online_SeeUserService + ", " + sendStr.ToString() + ")";
                 }
                 else
                 {

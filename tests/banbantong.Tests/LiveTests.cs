@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using banbantong.Settings;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace banbantong.Tests
+{
+    [Collection("backend")]
+    public class LiveTests
+    {
+        private readonly Backend backend;
+
+        public LiveTests(Backend backend)
+        {
+            this.backend = backend;
+        }
+
+        [Fact]
+        public void A_live_class_shows_the_services_link_and_QR_code_and_stopping_tells_the_appliance_and_the_service()
+        {
+            FrmLogin login = new FrmLogin(null);
+            login.Show();
+            Ui.Field<TextBox>(login, "txtUserId").Text = "teacher1";
+            Ui.Field<TextBox>(login, "txtPassword").Text = "123456";
+            Ui.Call(login, "Login");
+            Ui.Pump();
+            bbtConfig.vedioIp = "127.0.0.1";
+            bbtConfig.vedioType = "rss";
+            FrmPeopleSelect live = new FrmPeopleSelect(Ui.Open<MainForm>());
+            live.Show();
+            Ui.Call(live, "bbtStart_Click", live, EventArgs.Empty);
+            JProperty session = Assert.Single(((JObject)backend.State["live"]).Properties());
+            Assert.Equal("http://127.0.0.1:8081/live?taskid=" + session.Name, Ui.Field<TextBox>(live, "txLiveUrl").Text);
+            Assert.NotNull(Ui.Field<PictureBox>(live, "LiveUrlImage").Image);
+            Assert.Equal("recording", (string)backend.State["applianceTask"]["status"]);
+            Assert.Equal("0", (string)session.Value["livestatus"]);
+
+            Ui.Call(live, "buttonX2_Click", live, EventArgs.Empty);
+            Assert.NotEqual("recording", (string)backend.State["applianceTask"]["status"]);
+            Assert.Equal("1", (string)backend.State["live"][session.Name]["livestatus"]);
+            bbtConfig.vedioIp = bbtConfig.vedioType = "";
+            Ui.CloseAll();
+        }
+    }
+}
