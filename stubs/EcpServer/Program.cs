@@ -491,7 +491,12 @@ namespace EcpServer
                 case "onlineSeeUserService":
                     {
                         JObject live = Map("live");
-                        live[r["taskid"]] = new JObject { ["userid"] = r["userid"], ["title"] = r["title"], ["password"] = r["password"], ["liveurl"] = r["liveurl"], ["livestatus"] = r["livestatus"] };
+                        JObject entry = (JObject)live[r["taskid"]] ?? new JObject();
+                        foreach (string field in new[] { "userid", "title", "password", "liveurl", "livestatus" })
+                        {
+                            if (r[field] != null) entry[field] = r[field];
+                        }
+                        live[r["taskid"]] = entry;
                         return new JObject { ["code"] = "200", ["msg"] = "成功", ["liveUrl"] = r.BaseUrl + "live?taskid=" + r["taskid"] };
                     }
                 default:
