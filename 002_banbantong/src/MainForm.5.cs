@@ -889,11 +889,11 @@ namespace banbantong
                 case 0x0312://HOTKETY_CONST
                     if (m.WParam.ToString().Equals("27"))
                     {
-                        if (this.linkScreenRecord.Text != "屏幕录制")
+                        if (this.linkScreenRecord.Text != "录  制")
                         {
                             // linkLabel7_LinkClicked is passed a null sender and null args, so it
                             // must not touch either. This branch runs only while linkScreenRecord
-                            // shows text other than "屏幕录制", and it then brings this form back
+                            // shows text other than "录  制" (a recording runs), and it then brings this form back
                             // maximized and focused.
                             linkLabel7_LinkClicked(null, null);
                             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

@@ -80,6 +80,8 @@ namespace banbantong
 
         private void MainForm_Load(object sender, EventArgs e)
         {
+            // Esc (hotkey id 27, its key code) stops a screen recording from anywhere; see WndProc.
+            Win32API.RegisterHotKey(Handle, 27, 0, (uint)Keys.Escape);
             if (LoginInfo.userInfo["cityName"].ToString().Equals(LoginInfo.userInfo["countryName"].ToString()))
             {
                 this.lblSchool.Text = LoginInfo.userInfo["proviceName"].ToString() + LoginInfo.userInfo["cityName"].ToString() + LoginInfo.userInfo["custName"].ToString();

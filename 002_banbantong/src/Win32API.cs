@@ -4,7 +4,8 @@ using System.Runtime.InteropServices;
 namespace banbantong
 {
     /// <summary>
-    /// user32 calls that bring the viewer in front and send it page keys and the mouse wheel.
+    /// user32 calls that bring the viewer in front and send it page keys and the mouse wheel, and
+    /// the main window's hotkey.
     /// Where there is no user32 (Mono on Linux) the calls do nothing.
     /// </summary>
     public class Win32API
@@ -26,6 +27,17 @@ namespace banbantong
 
         [DllImport("user32.dll", EntryPoint = "mouse_event")]
         private static extern void NativeMouseEvent(MouseEventFlag flags, int dx, int dy, int data, UIntPtr extraInfo);
+
+        [DllImport("user32.dll", EntryPoint = "RegisterHotKey")]
+        private static extern bool NativeRegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk);
+
+        /// <summary>
+        /// A system-wide key that sends WM_HOTKEY with the given id to the window.
+        /// </summary>
+        public static bool RegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk)
+        {
+            try { return NativeRegisterHotKey(hWnd, id, fsModifiers, vk); } catch (TypeLoadException) { return false; }
+        }
 
         public static bool SetForegroundWindow(IntPtr hWnd)
         {

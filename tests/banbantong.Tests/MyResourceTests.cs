@@ -65,6 +65,21 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void A_screen_recording_leaves_the_recorders_file_and_a_waiting_upload_row()
+        {
+            MainForm main = Main();
+            Ui.Answer(DialogResult.Yes);
+            Ui.Call(main, "linkLabel7_LinkClicked", main, null);
+            Ui.Pump(500);
+            string key = Ui.Field<BBTRecord_2>(main, "bbtRecord").fileKey;
+            Ui.Call(main, "linkLabel7_LinkClicked", main, null);
+            Ui.PumpUntil(() => banbantong.DAL.FlvResDAL.get(key) != null);
+            Assert.StartsWith("screen ", File.ReadAllText(Path.Combine(Application.StartupPath, "live_screen", key + ".mp4")));
+            Assert.Equal("0", banbantong.DAL.FlvResDAL.get(key).isUpload);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void A_region_resource_added_to_my_resources_shows_there()
         {
             MainForm main = Main();
