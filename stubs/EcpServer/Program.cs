@@ -628,7 +628,7 @@ namespace EcpServer
                     if ((string)task["status"] != "recording") return new JObject { ["returnCode"] = "6135", ["code"] = "1", ["desc"] = "没有录制任务" };
                     List("applianceFiles").Add(new JObject
                     {
-                        ["ugid"] = task["guid"], ["name"] = task["fileName"], ["path"] = "/record/" + task["guid"] + ".mp4", ["rtsppath"] = "", ["uploaded"] = "N", ["size"] = "0", ["createtime"] = task["start"]
+                        ["ugid"] = task["guid"], ["file"] = task["guid"] + ".mp4", ["filename"] = task["fileName"], ["path"] = "/record/" + task["guid"] + ".mp4", ["rtsppath"] = "", ["uploaded"] = "N", ["size"] = "0", ["createtime"] = task["start"]
                     });
                     task["status"] = "stopped";
                     return new JObject { ["returnCode"] = "1000", ["code"] = "0", ["desc"] = "停止录制" };

@@ -80,6 +80,23 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void The_appliance_file_list_shows_its_files_not_yet_uploaded()
+        {
+            backend.SignIn();
+            banbantong.Settings.bbtConfig.vedioIp = "127.0.0.1";
+            banbantong.Settings.bbtConfig.vedioType = "rss";
+            FrmVideoList list = new FrmVideoList();
+            list.Show();
+            Panel rows = Ui.Field<Panel>(list, "panelYesList");
+            Ui.PumpUntil(() => rows.Controls.Count > 0);
+            string[] names = rows.Controls.OfType<LessonRow>().Select(r => r.lessonName).ToArray();
+            Assert.Contains("2026-12-10 语文 第一课", names);
+            Assert.DoesNotContain("2026-12-11 数学 第二课", names);
+            banbantong.Settings.bbtConfig.vedioIp = banbantong.Settings.bbtConfig.vedioType = "";
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void A_region_resource_added_to_my_resources_shows_there()
         {
             MainForm main = Main();
