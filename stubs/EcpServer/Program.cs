@@ -186,6 +186,7 @@ namespace EcpServer
             if (p.Contains("/treadstone-ifc/")) return Treadstone(name, r);
             if (p.Contains("/teaSpaceInter/")) return TeaSpace(name, r);
             if (p.Contains("/bbtClientInter/")) return ClientInter(p, r);
+            if (p.Contains("/record/")) { type = "application/octet-stream"; return Recording(name); }
             switch (name)
             {
                 case "BBTUpload": return Upload(r);
@@ -614,6 +615,19 @@ namespace EcpServer
 
         // ---------------------------------------------------------------- recording appliance
 
+        /// <summary>
+        /// A recorded file of the appliance: its name and title, padded to its listed size.
+        /// </summary>
+        static byte[] Recording(string file)
+        {
+            JToken f = seed["appliance"]["files"].Concat(List("applianceFiles")).FirstOrDefault(x => (string)x["ugid"] + ".mp4" == file);
+            if (f == null) throw new FileNotFoundException(file);
+            byte[] header = Encoding.UTF8.GetBytes("recording " + f["ugid"] + " " + f["filename"] + "\n");
+            byte[] data = new byte[Math.Max(header.Length, int.Parse((string)f["size"]))];
+            Array.Copy(header, data, header.Length);
+            return data;
+        }
+
         static object Appliance(string name, Req r)
         {
             JObject task = Map("applianceTask");
@@ -640,7 +654,12 @@ namespace EcpServer
                     task["live"] = r["liveFlag"];
                     return new JObject { ["returnCode"] = "1000" };
                 case "getFileList":
-                    return new JArray(seed["appliance"]["files"].Concat(List("applianceFiles")));
+                    return new JArray(seed["appliance"]["files"].Concat(List("applianceFiles")).Select(f =>
+                    {
+                        JObject file = (JObject)f.DeepClone();
+                        file["path"] = r.BaseUrl + "record/" + f["ugid"] + ".mp4";
+                        return file;
+                    }));
                 case "getProductInfo":
                     return new JObject { ["returnCode"] = "1000", ["code"] = "0", ["verdesc"] = "录播一体机 1.0" };
                 case "live":

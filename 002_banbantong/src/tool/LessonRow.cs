@@ -52,8 +52,8 @@ namespace banbantong.tool
             panelButtons.Width = 260;
             panelButtons.WrapContents = false;
             panelButtons.Padding = new Padding(0, 8, 0, 0);
-            btnOpen = Button("打开", (s, e) => { if (DownLoadClick != null) DownLoadClick(this, e); });
-            btnDown = Button("下载", (s, e) => { if (DownClick != null) DownClick(this, e); });
+            btnOpen = Button("打开", (s, e) => { if (DownClick != null) DownClick(this, e); });
+            btnDown = Button("下载", (s, e) => { if (DownLoadClick != null) DownLoadClick(this, e); });
             btnAdd = Button("收藏", (s, e) => { if (AddClick != null) AddClick(this, e); });
             btnShare = Button("分享", (s, e) => { if (ShareClick != null) ShareClick(this, e); });
             btnShareXB = Button("分享到校本", (s, e) => { if (ShareXB_Click != null) ShareXB_Click(this, e); });
