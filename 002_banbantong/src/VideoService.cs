@@ -350,7 +350,7 @@ namespace banbantong
             try
             {
 
-                if (strStopTaskHtml == "1000")
+                if (JObject.Parse(strStopTaskHtml)["returnCode"].ToString() == "1000")
                 {
                     if (Minute_Timer != null)
                     {

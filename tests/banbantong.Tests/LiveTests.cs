@@ -18,6 +18,21 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void An_appliance_recording_starts_is_recorded_centrally_and_stops()
+        {
+            backend.SignIn();
+            bbtConfig.vedioIp = "127.0.0.1";
+            bbtConfig.vedioType = "rss";
+            VideoService video = new VideoService();
+            string message = "";
+            Assert.True(video.StartRssTask("第一单元 第一课", ref message), message);
+            Assert.True(video.VideoRecord_Insert());
+            Assert.True(video.StopTask());
+            Assert.Equal("stopped", (string)backend.State["applianceTask"]["status"]);
+            bbtConfig.vedioIp = bbtConfig.vedioType = "";
+        }
+
+        [Fact]
         public void A_live_class_shows_the_services_link_and_QR_code_and_stopping_tells_the_appliance_and_the_service()
         {
             FrmLogin login = new FrmLogin(null);
