@@ -1396,6 +1396,9 @@ namespace banbantong
                 {
                     this.buttonGroup1.Set_ClassExam(true);
                     this.buttonGroup2.Set_ClassExam(true);
+                    // The receiver's quiz starts here, under a new examId that the chart counts by.
+                    banbantong.kthd.KthdPublic.examId = Guid.NewGuid().ToString();
+                    TeachTest.StartTest(banbantong.kthd.KthdPublic.examId);
                     // FrmChart is hosted as a child of panelChart, so TopLevel is turned off
                     // before it is added.
                     this.frmChart = new FrmChart();
