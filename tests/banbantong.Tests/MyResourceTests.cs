@@ -59,7 +59,7 @@ namespace banbantong.Tests
 
             Ui.Answer(DialogResult.Yes);
             Ui.Call(main, "labelDelClick", uploaded, EventArgs.Empty);
-            Ui.Pump(1500);
+            Ui.PumpUntil(() => !Rows(main).Any(r => r.lessonName == "春天的教案"));
             Assert.DoesNotContain(Rows(main), r => r.lessonName == "春天的教案");
             Ui.CloseAll();
         }
