@@ -244,18 +244,9 @@ namespace skpages
                         {
                             this.Dispatcher.Invoke((Action)(() =>
                                                                           {
-                                                                          QRCodeEncoder qrcodeEncoder = new QRCodeEncoder();
-                                // Version 7 at scale 4 with level M gives a fixed 45-module grid,
-                                // about 180 pixels before the Image scales it to 160.
-                                qrcodeEncoder.QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
-                                qrcodeEncoder.QRCodeScale = 4;
-                                qrcodeEncoder.QRCodeVersion = 7;
-                                qrcodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
-                                Bitmap img;
                                 // Encodes what Send_Data just wrote into txLiveUrl, not the
-                                // device's reqLiveUrl.
-                                String qrcodetext = txLiveUrl.Text;
-                                img = qrcodeEncoder.Encode(qrcodetext);                              
+                                // device's reqLiveUrl, as the live window does.
+                                Bitmap img = FrmPeopleSelect.QRCode(txLiveUrl.Text);
                                 IntPtr ip = img.GetHbitmap();
                                 System.Windows.Media.ImageSource ims = Imaging.CreateBitmapSourceFromHBitmap(ip,IntPtr.Zero,Int32Rect.Empty,BitmapSizeOptions.FromEmptyOptions());
                                 this.LiveUrlImage.Source = ims;
