@@ -142,7 +142,9 @@ namespace banbantong.kthd
                     int q;
                     if (key == "cardid")
                     {
-                        card.cardId = p.Value.ToString();
+                        // Rosters hold the card number in decimal (PublicClass.Get_Student): the HID
+                        // receiver reports it in hex, the serial one in padded decimal.
+                        card.cardId = Convert.ToInt64(p.Value.ToString().Trim(), KthdPublic.deviceType == "hid" ? 16 : 10).ToString();
                     }
                     else if (key == "uptime")
                     {
