@@ -129,6 +129,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             DoubleBuffered = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Series = new SeriesCollection { chart = this };
         }
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AnswerCard.DAL;
 using banbantong.DAL;
+using banbantong.Settings;
 
 namespace banbantong.kthd
 {
@@ -47,7 +48,7 @@ namespace banbantong.kthd
         {
             base.OnLoad(e);
             string quiz = exerId ?? KthdPublic.examId;
-            List<Student> students = studentList ?? PublicClass.StudentList ?? new List<Student>();
+            List<Student> students = studentList ?? PublicClass.Get_Student(bbtConfig.classId);
             List<CardInfo> answered = flag == "value"
                 ? CardInfoDAL.getCardList(quiz, qValue, question) ?? new List<CardInfo>()
                 : CardInfoDAL.getTmpValueList(quiz) ?? new List<CardInfo>();

@@ -38,14 +38,15 @@ namespace banbantong.kthd
         }
 
         /// <summary>
-        /// Stops collecting and keeps each card's last answers as the quiz's results.
+        /// Stops collecting and keeps each card's last answers as the quiz's results. TB_CARD_RESULT
+        /// holds the last stopped quiz only, as the chart (getResult()) and getCardList read it whole.
         /// </summary>
         public static void StopTest(string classId)
         {
             stop();
             KthdPublic.endTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string examId = KthdPublic.examId;
-            CardInfoDAL.Delete_Result(examId);
+            CardInfoDAL.Delete_Result();
             resultTable = new DataTable();
             resultTable.Columns.Add("cardId");
             for (int q = 1; q <= 10; q++)
