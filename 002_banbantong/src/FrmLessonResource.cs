@@ -3593,21 +3593,11 @@ namespace banbantong
 
         #region 新增视频，加入个人资源
         /// <summary>
-        /// Adds a resource to the personal list for the current article. A ResId already present
-        /// there is refused before any add request is sent.
+        /// Posts the add to the personal list of the article in LoginInfo.CourseInfo; the main
+        /// window adds through it too.
         /// </summary>
-        private void AddMyRes(string resId, string resType)
+        internal static string PostAddMyRes(string resId, string resType)
         {
-            // The check runs against the personal resources of the article stored in
-            // LoginInfo.CourseInfo, not the node currently selected in the tree.
-            bool flag = ResExist(resId);
-            if (flag)
-            {
-                FrmOkTip fot = new FrmOkTip();
-                fot.label1.Text = "该资源已存在";
-                fot.Show();
-                return;
-            }
             string url = ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_ADD_MYRES_URL;
             ServerHelper helper = new ServerHelper();
             Json json = new Json();
@@ -3623,7 +3613,26 @@ namespace banbantong
             jsonParam.Add("flag", resType);
             json.Add("Params", jsonParam);
             string str = json.Value;
-            String result = helper.PostData(url, json);
+            return helper.PostData(url, json);
+        }
+
+        /// <summary>
+        /// Adds a resource to the personal list for the current article. A ResId already present
+        /// there is refused before any add request is sent.
+        /// </summary>
+        private void AddMyRes(string resId, string resType)
+        {
+            // The check runs against the personal resources of the article stored in
+            // LoginInfo.CourseInfo, not the node currently selected in the tree.
+            bool flag = ResExist(resId);
+            if (flag)
+            {
+                FrmOkTip fot = new FrmOkTip();
+                fot.label1.Text = "该资源已存在";
+                fot.Show();
+                return;
+            }
+            String result = PostAddMyRes(resId, resType);
             if (string.IsNullOrEmpty(result))
             {
                 return;

@@ -411,19 +411,7 @@ namespace banbantong
                 new FrmOkTip { label1 = { Text = "该资源已在我的资源中" } }.Show();
                 return;
             }
-            Json json = new Json();
-            json.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
-            json.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
-            Json jsonParam = new Json();
-            jsonParam.Add("versionId", LoginInfo.CourseInfo["versionId"].ToString());
-            jsonParam.Add("gradeId", LoginInfo.CourseInfo["gradeId"].ToString());
-            jsonParam.Add("courseId", LoginInfo.CourseInfo["courseId"].ToString());
-            jsonParam.Add("articleId", LoginInfo.CourseInfo["articleId"].ToString());
-            jsonParam.Add("userAccount", LoginInfo.userInfo["userAccount"].ToString());
-            jsonParam.Add("resId", resId);
-            jsonParam.Add("flag", resType);
-            json.Add("Params", jsonParam);
-            string result = new ServerHelper().PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_ADD_MYRES_URL, json);
+            string result = FrmLessonResource.PostAddMyRes(resId, resType);
             FrmOkTip tip = new FrmOkTip();
             tip.label1.Text = result == "01" ? "网络连接不畅，请稍后再试" : "0".Equals(JObject.Parse(result)["Status"].ToString()) ? "已加入我的资源" : "加入失败：" + JObject.Parse(result)["Msg"];
             tip.Show();

@@ -69,20 +69,15 @@ namespace banbantong.kthd
             }
             foreach (CardInfo card in last)
             {
-                for (int q = 1; q <= 10; q++)
-                {
-                    typeof(CardInfo).GetProperty("q" + q).SetValue(card, CardInfoDAL.getValue(card.cardId, examId, "q" + q), null);
-                }
-            }
-            foreach (CardInfo card in last)
-            {
-                CardInfoDAL.Insert_result(card);
                 DataRow row = resultTable.NewRow();
                 row["cardId"] = card.cardId;
                 for (int q = 1; q <= 10; q++)
                 {
-                    row["q" + q] = typeof(CardInfo).GetProperty("q" + q).GetValue(card, null);
+                    string value = CardInfoDAL.getValue(card.cardId, examId, "q" + q);
+                    typeof(CardInfo).GetProperty("q" + q).SetValue(card, value, null);
+                    row["q" + q] = value;
                 }
+                CardInfoDAL.Insert_result(card);
                 resultTable.Rows.Add(row);
             }
         }
