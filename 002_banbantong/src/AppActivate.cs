@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace banbantong
 {
     /// <summary>
-    /// Whether this computer was activated: the activation dialog writes config.ini [upload] state=1.
+    /// Stand-in for the client's local activation check, which is not in the sources: it always
+    /// answers not activated; whether the computer is activated is the server's answer alone.
     /// </summary>
     public class AppActivate
     {
         public static bool IsActivated
         {
-            get { return new IniFiles(Application.StartupPath + "\\config.ini").ReadString("upload", "state", "") == "1"; }
+            get { return false; }
         }
     }
 }

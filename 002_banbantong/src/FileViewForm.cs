@@ -1,4 +1,4 @@
-// The pdf, Office, media and Flash viewers stand in for their renderers (Adobe Reader, Office,
+// The pdf, Office, media and Flash viewers stand in for their renderers (the pdf renderer, Office,
 // a media player, Flash), which this machine lacks: each shows the file's name and size and
 // keeps the viewer's own calls (OpenFile, the page buttons) working.
 using System;

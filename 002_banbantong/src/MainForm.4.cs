@@ -689,7 +689,7 @@ namespace banbantong
                               json.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
                               json.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
                               Json json1 = new Json();
-                              json1.Add("userAccount", LoginInfo.userInfo["userAccount"].ToString());
+                              json1.Add("userId", LoginInfo.userInfo["userId"].ToString());
                               json1.Add("resId", jo["ResId"].ToString());
                               json1.Add("resourceType", jo["RESOURCETYPE"].ToString());
                               json.Add("Params", json1);

@@ -167,12 +167,12 @@ namespace banbantong
 
 
 
+        public JObject returnData { get; set; }
+
         /// <summary>
         /// Construction blocks on a request for the FTP account. If that request fails, the FTP
         /// fields stay empty and StartRssTask refuses to start.
         /// </summary>
-        public JObject returnData { get; set; }
-
         public VideoService()
         {
             GetFTP_Data();
@@ -350,7 +350,7 @@ namespace banbantong
             try
             {
 
-                if (JObject.Parse(strStopTaskHtml)["returnCode"].ToString() == "1000")
+                if (strStopTaskHtml == "1000")
                 {
                     if (Minute_Timer != null)
                     {

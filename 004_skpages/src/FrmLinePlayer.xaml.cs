@@ -109,15 +109,80 @@ namespace skpages
         // 将录播信息发送至服务器
         private String Send_Data(String flag)
         {
-            // The registration is the live window's shared one (FrmPeopleSelect.Send_Data); the
-            // link the service returns goes into txLiveUrl, which StartRssTask_2 then encodes.
-            string liveUrl = null;
-            string result = FrmPeopleSelect.Send_Data(_Video, flag, sTitle, sPassword, ref liveUrl);
-            if (result == "" && liveUrl != null)
+            try
             {
-                this.Dispatcher.Invoke((Action)(() => { this.txLiveUrl.Text = liveUrl; }));
+                ServerHelper server = new ServerHelper();
+                string sendStr = "taskid=" + _Video.UgID;
+                sendStr += "&userid=" + LoginInfo.UserId;
+                // "start" sends the full registration with livestatus=0; "stop" sends only taskid,
+                // userid and livestatus=1; any other flag sends just taskid and userid.
+                if (flag == "start")
+                {
+                    sendStr += "&provincecode=" + LoginInfo.provinceCode.ToString();
+                    sendStr += "&provincename=" + LoginInfo.userInfo["proviceName"].ToString();
+                    sendStr += "&citycode=" + LoginInfo.userInfo["cityCode"].ToString();
+                    sendStr += "&cityname=" + LoginInfo.userInfo["cityName"].ToString();
+                    sendStr += "&countrycode=" + LoginInfo.userInfo["countryCode"].ToString();
+                    sendStr += "&countryname=" + LoginInfo.userInfo["countryName"].ToString();
+                    sendStr += "&schoolid=" + LoginInfo.schoolId;
+                    sendStr += "&schoolname=" + LoginInfo.userInfo["custName"].ToString();
+                    sendStr += "&username=" + LoginInfo.UserName;
+                    sendStr += "&title=" + sTitle;
+                    sendStr += "&password=" + sPassword;
+                    sendStr += "&liveurl=" + _Video.returnData["reqLiveUrl"].ToString();
+                    sendStr += "&f1=" + _Video.returnData["reqLiveData"].ToString();
+                    sendStr += "&createtime=" + DateTime.Now;
+                    sendStr += "&livestatus=0";
+                }
+                else if (flag == "stop")
+                {
+                    sendStr += "&livestatus=1";
+                }
+
+                String strResult = server.PostData_test(ServerConfig.SERVER_Online_SeeUserService, sendStr.ToString());
+                // An empty reply or "01" counts as failure. The return contract is an empty string
+                // for success and a message text otherwise.
+                if (String.IsNullOrEmpty(strResult) || strResult == "01")
+                {
+                    return "提交直播信息时出错：serverHelper.PostData_test(" + ServerConfig.SERVER_Online_SeeUserService + ", " + sendStr.ToString() + ")";
+                }
+                else
+                {
+                    object json = JsonConvert.DeserializeObject(strResult);
+                    JObject jo = JObject.Parse(strResult);
+                    // The reply must carry code, liveUrl and msg; a missing key throws and ends in
+                    // the catch with the generic message.
+                    String result = jo["code"].ToString();
+                    string liveUrl = jo["liveUrl"].ToString();
+                    String msg = jo["msg"].ToString();
+                    JArray ja = new JArray();
+                   
+                    // The code is compared as trimmed text, so " 200" also succeeds.
+                    if ("200".Equals(result.Trim()))
+                    {
+                        //更改地址
+                        this.Dispatcher.Invoke((Action)(() =>
+                        {
+                            // StartRssTask_2 reads txLiveUrl right after this returns to build the
+                            // QR code, so registration has to succeed before the code is drawn.
+                            this.txLiveUrl.Text = liveUrl;
+                           
+                        }));
+                        return "";
+                    }
+                    else
+                    {
+                        return "提交直播信息时返回了失败状态：" + "Code:" + result + " 信息:" + msg;
+                    }
+                }
             }
-            return result;
+            catch (Exception)
+            {
+                // Any exception here, including a missing user or reply key, yields this fixed
+                // text, which callers treat as failure because it is not empty.
+                return "录播一体机返回异常，请稍后重试";
+            }
+
         }
         #endregion
 
@@ -244,9 +309,18 @@ namespace skpages
                         {
                             this.Dispatcher.Invoke((Action)(() =>
                                                                           {
+                                                                          QRCodeEncoder qrcodeEncoder = new QRCodeEncoder();
+                                // Version 7 at scale 4 with level M gives a fixed 45-module grid,
+                                // about 180 pixels before the Image scales it to 160.
+                                qrcodeEncoder.QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
+                                qrcodeEncoder.QRCodeScale = 4;
+                                qrcodeEncoder.QRCodeVersion = 7;
+                                qrcodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
+                                Bitmap img;
                                 // Encodes what Send_Data just wrote into txLiveUrl, not the
-                                // device's reqLiveUrl, as the live window does.
-                                Bitmap img = FrmPeopleSelect.QRCode(txLiveUrl.Text);
+                                // device's reqLiveUrl.
+                                String qrcodetext = txLiveUrl.Text;
+                                img = qrcodeEncoder.Encode(qrcodetext);                              
                                 IntPtr ip = img.GetHbitmap();
                                 System.Windows.Media.ImageSource ims = Imaging.CreateBitmapSourceFromHBitmap(ip,IntPtr.Zero,Int32Rect.Empty,BitmapSizeOptions.FromEmptyOptions());
                                 this.LiveUrlImage.Source = ims;
@@ -382,7 +456,24 @@ namespace skpages
         //随机生成口令
         private string CreateRadomPassword(int pwdLength)
         {
-            return FrmPeopleSelect.CreateRadomPassword(pwdLength);
+            // Builds pwdLength digits; a length of zero returns an empty string.
+            string strResult = "";
+            string pwdStr = "0123456789";
+            int i;
+            using (System.Security.Cryptography.RNGCryptoServiceProvider ran = new System.Security.Cryptography.RNGCryptoServiceProvider())
+            {
+                // Four random bytes are drawn per digit.
+                byte[] buffer = new byte[4];
+                for (var k = 0; k < pwdLength; k++)
+                {
+                    ran.GetBytes(buffer);
+                    // The remainder picks one of the ten characters, e.g. a drawn value of 1234567
+                    // gives 1234567 % 10 = 7, so '7'.
+                    i = (int)(BitConverter.ToUInt32(buffer, 0) % (uint)pwdStr.Length);
+                    strResult += pwdStr[i];
+                }
+            }
+            return strResult;
         }
         //超链接点击事件
         private void OnClick(object sender, RoutedEventArgs e)

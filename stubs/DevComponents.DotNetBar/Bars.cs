@@ -57,7 +57,6 @@ namespace DevComponents.DotNetBar
         public DockSite ToolbarBottomDockSite { get; set; }
         public DockSite ToolbarLeftDockSite { get; set; }
         public DockSite ToolbarRightDockSite { get; set; }
-        public DockSite ToolbarTopDockSite { get; set; }
         public Form ParentForm { get; set; }
         public eDotNetBarStyle Style { get; set; }
     }

@@ -59,8 +59,7 @@ namespace EcpServer
             List<int> ports = new List<int>();
             for (int i = 0; i < args.Length; i++)
             {
-                if (args[i] == "--data") dataDir = args[++i];
-                else if (args[i] == "--state") stateDir = args[++i];
+                if (args[i] == "--state") stateDir = args[++i];
                 else ports.Add(int.Parse(args[i]));
             }
             if (ports.Count == 0) ports.AddRange(new[] { 8081, 8090, 80 });
@@ -628,28 +627,38 @@ namespace EcpServer
             return data;
         }
 
+        /// <summary>
+        /// The two appliance kinds: the all-in-one (一体机, paths under rss/) answers its returnCode
+        /// in JSON on start, bare text on stop and keep-alive; the recording host (录播主机) answers
+        /// JSON with code for every call and names its task by the client's resid.
+        /// </summary>
         static object Appliance(string name, Req r)
         {
             JObject task = Map("applianceTask");
+            bool host = !r.Path.Contains("/rss/");
+            bool recording = (string)task["status"] == "recording";
             switch (name)
             {
                 case "startRecordTask":
-                    if ((string)task["status"] == "recording") return new JObject { ["returnCode"] = "6134", ["code"] = "1", ["desc"] = "正在录制" };
-                    string guid = r["guid"] ?? Guid.NewGuid().ToString("N");
+                    if (recording) return new JObject { ["returnCode"] = "6134", ["code"] = "1", ["desc"] = "正在录制" };
+                    string guid = r["resid"] ?? r["guid"] ?? Guid.NewGuid().ToString("N");
                     state["applianceTask"] = new JObject { ["status"] = "recording", ["guid"] = guid, ["fileName"] = HttpUtility.UrlDecode(r["fileName"] ?? r["filename"] ?? ""), ["live"] = (string)task["live"] ?? "false", ["start"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
                     return new JObject { ["returnCode"] = "1000", ["code"] = "0", ["desc"] = "开始录制", ["resid"] = guid, ["reqLiveUrl"] = "rtmp://127.0.0.1/live/" + guid, ["reqLiveData"] = "live=" + guid };
                 case "stopRecordTask":
-                    if ((string)task["status"] != "recording") return new JObject { ["returnCode"] = "6135", ["code"] = "1", ["desc"] = "没有录制任务" };
+                    if (!recording || (host && r["resid"] != (string)task["guid"])) return host ? (object)new JObject { ["code"] = "1", ["desc"] = "没有录制任务" } : "6135";
                     List("applianceFiles").Add(new JObject
                     {
                         ["ugid"] = task["guid"], ["file"] = task["guid"] + ".mp4", ["filename"] = task["fileName"], ["path"] = "/record/" + task["guid"] + ".mp4", ["rtsppath"] = "", ["uploaded"] = "N", ["size"] = "0", ["createtime"] = task["start"]
                     });
                     task["status"] = "stopped";
-                    return new JObject { ["returnCode"] = "1000", ["code"] = "0", ["desc"] = "停止录制" };
+                    task["stop"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    return host ? (object)new JObject { ["code"] = "0", ["desc"] = "停止录制" } : "1000";
                 case "tellDESStillAlive":
-                    return (string)task["status"] == "recording" ? "ok" : "ng";
+                    return host ? (object)new JObject { ["code"] = recording ? "0" : "1" } : recording ? "ok" : "ng";
                 case "getRecordStatus":
-                    return new JObject { ["code"] = "0", ["status"] = (string)task["status"] == "recording" ? "1" : "0" };
+                    if (r["resid"] != null && r["resid"] != (string)task["guid"]) return new JObject { ["code"] = "1", ["desc"] = "没有该录制任务" };
+                    DateTime start = DateTime.Parse((string)task["start"]), end = recording ? DateTime.Now : DateTime.Parse((string)task["stop"] ?? (string)task["start"]);
+                    return new JObject { ["code"] = "0", ["status"] = recording ? "1" : "0", ["desc"] = recording ? "正在录制" : "录制完成", ["recordsize"] = "0", ["starttime"] = task["start"], ["timelen"] = ((int)(end - start).TotalSeconds).ToString() };
                 case "setLiveFlag":
                     task["live"] = r["liveFlag"];
                     return new JObject { ["returnCode"] = "1000" };

@@ -71,6 +71,8 @@ namespace banbantong.Tests
                 Assert.Contains("00000041  005", line);
                 byte[] body = Encoding.ASCII.GetBytes(line.Substring(0, line.Length - 4));
                 Assert.Equal(Convert.ToString(Crc16.CRC16(body, body.Length), 16).ToUpper().PadLeft(4, '0'), line.Substring(line.Length - 4));
+                // CRC-16/MODBUS's check value.
+                Assert.Equal(0x4B37, (ushort)Crc16.CRC16(Encoding.ASCII.GetBytes("123456789"), 9));
             }
         }
 

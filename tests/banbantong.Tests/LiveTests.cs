@@ -35,12 +35,7 @@ namespace banbantong.Tests
         [Fact]
         public void A_live_class_shows_the_services_link_and_QR_code_and_stopping_tells_the_appliance_and_the_service()
         {
-            FrmLogin login = new FrmLogin(null);
-            login.Show();
-            Ui.Field<TextBox>(login, "txtUserId").Text = "teacher1";
-            Ui.Field<TextBox>(login, "txtPassword").Text = "123456";
-            Ui.Call(login, "Login");
-            Ui.Pump();
+            Ui.SignIn("teacher1", "123456");
             bbtConfig.vedioIp = "127.0.0.1";
             bbtConfig.vedioType = "rss";
             FrmPeopleSelect live = new FrmPeopleSelect(Ui.Open<MainForm>());

@@ -22,12 +22,7 @@ namespace banbantong.Tests
 
         private static MainForm Main()
         {
-            FrmLogin login = new FrmLogin(null);
-            login.Show();
-            Ui.Field<TextBox>(login, "txtUserId").Text = "teacher1";
-            Ui.Field<TextBox>(login, "txtPassword").Text = "123456";
-            Ui.Call(login, "Login");
-            Ui.Pump();
+            Ui.SignIn("teacher1", "123456");
             return Ui.Open<MainForm>();
         }
 

@@ -16,21 +16,10 @@ namespace banbantong.Tests
             this.backend = backend;
         }
 
-        private static FrmLogin SignIn(string account, string password)
-        {
-            FrmLogin login = new FrmLogin(null);
-            login.Show();
-            Ui.Field<TextBox>(login, "txtUserId").Text = account;
-            Ui.Field<TextBox>(login, "txtPassword").Text = password;
-            Ui.Call(login, "Login");
-            Ui.Pump();
-            return login;
-        }
-
         [Fact]
         public void A_wrong_password_shows_the_servers_message_and_no_main_window()
         {
-            SignIn("teacher1", "wrong");
+            Ui.SignIn("teacher1", "wrong");
             Assert.Null(Ui.Open<MainForm>());
             Assert.Contains(Application.OpenForms.OfType<FrmOkTip>(), tip => tip.label1.Text == "用户名或密码错误");
             Ui.CloseAll();
@@ -60,20 +49,30 @@ namespace banbantong.Tests
             Ui.Call(login, "label3_Click", login, System.EventArgs.Empty);
             FrmActivate activate = Ui.Open<FrmActivate>();
             Assert.Equal("未激活", Ui.Field<Label>(activate, "lblActivateStatus").Text);
-            Assert.False(AppActivate.IsActivated);
             ComboBox city = Ui.Field<ComboBox>(activate, "cmbCity");
             city.SelectedIndex = 1;
             ComboBox country = Ui.Field<ComboBox>(activate, "cmbCountry");
             country.SelectedIndex = 1;
-            Assert.Equal(new[] { "--请选择学校--", "第一实验小学" }, Ui.Field<ComboBox>(activate, "cmbSchool").Items.Cast<object>().Select(i => i.ToString()));
+            ComboBox school = Ui.Field<ComboBox>(activate, "cmbSchool");
+            Assert.Equal(new[] { "--请选择学校--", "第一实验小学" }, school.Items.Cast<object>().Select(i => i.ToString()));
             Assert.Equal("Code", city.ValueMember);
+            school.SelectedIndex = 1;
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(activate, "btnOK_Click", activate, System.EventArgs.Empty);
+            Ui.CloseAll();
+            // The next start asks the server again, which refuses, so 激活 with a school does not pass the check.
+            login = new FrmLogin(null);
+            login.Show();
+            Ui.Pump();
+            Ui.Call(login, "label3_Click", login, System.EventArgs.Empty);
+            Assert.Equal("未激活", Ui.Field<Label>(Ui.Open<FrmActivate>(), "lblActivateStatus").Text);
             Ui.CloseAll();
         }
 
         [Fact]
         public void Quitting_reports_the_teaching_time_to_both_endpoints()
         {
-            SignIn("teacher1", "123456");
+            Ui.SignIn("teacher1", "123456");
             Ui.Call(Ui.Open<MainForm>(), "ExitApp");
             JToken[] reports = backend.State["log"].Where(l => (string)l["kind"] == "saveTeachLonger").ToArray();
             Assert.Equal(2, reports.Length);
@@ -86,7 +85,7 @@ namespace banbantong.Tests
         [Fact]
         public void Signing_in_opens_the_main_window_on_the_lesson_tree_and_the_lessons_teaching_resources()
         {
-            FrmLogin login = SignIn("teacher1", "123456");
+            FrmLogin login = Ui.SignIn("teacher1", "123456");
             MainForm main = Ui.Open<MainForm>();
             Assert.NotNull(main);
             Assert.False(login.Visible);

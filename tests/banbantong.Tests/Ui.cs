@@ -63,6 +63,20 @@ namespace banbantong.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Signs in on a new login window with the account and password, as a teacher types them.
+        /// </summary>
+        public static FrmLogin SignIn(string account, string password)
+        {
+            FrmLogin login = new FrmLogin(null);
+            login.Show();
+            Field<TextBox>(login, "txtUserId").Text = account;
+            Field<TextBox>(login, "txtPassword").Text = password;
+            Call(login, "Login");
+            Pump();
+            return login;
+        }
+
         public static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();

@@ -1,6 +1,7 @@
 using banbantong.DAL;
 using banbantong.tool;
 using banbantong.Utils;
+using banbantong.res;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -905,6 +905,15 @@ namespace banbantong.tool
         /// Total number of resources, shown in lblCount. Setting it does not change pageSize or
         /// pageNo.
         /// </summary>
+        public int dataCount
+        {
+            get { return this._dataCount;}
+            set { 
+                this._dataCount = value;
+                lblCount.Text = this._dataCount.ToString();
+            }
+        }
+
         public bool PreEnabled
         {
             get { return lblPre.Enabled; }
@@ -924,15 +933,6 @@ namespace banbantong.tool
         {
             get { return lblPageNo.Text; }
             set { lblPageNo.Text = value; }
-        }
-
-        public int dataCount
-        {
-            get { return this._dataCount;}
-            set { 
-                this._dataCount = value;
-                lblCount.Text = this._dataCount.ToString();
-            }
         }
     }
 }
