@@ -27,10 +27,15 @@ namespace banbantong
                 axPlayer1.Dock = DockStyle.Fill;
                 Controls.Add(axPlayer1);
                 ((ISupportInitialize)axPlayer1).EndInit();
+                // The control's window is made here, so a player that cannot be made (no COM
+                // under Mono) fails now rather than when the window shows.
+                IntPtr handle = axPlayer1.Handle;
                 Shown += (s, e) => axPlayer1.AddElement(1, this.url);
             }
             catch (Exception ex)
             {
+                new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd")).ErrWriter(ex);
+                Controls.Remove(axPlayer1);
                 axPlayer1 = null;
                 Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Text = "播放器不可用：" + ex.Message });
             }

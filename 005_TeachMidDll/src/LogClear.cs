@@ -45,7 +45,7 @@ namespace TeachMidDll
                 for (int i = 0; i < strFolder.Length; i++)
                 {
                     string strTemp = strFolder[i];
-                    int nIndex = strTemp.LastIndexOf(@"\");
+                    int nIndex = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
                     strTemp = strTemp.Substring(nIndex + 1);
                     // Folder names must parse as dates; one that does not throws and aborts the
                     // rest of the scan through the outer catch.

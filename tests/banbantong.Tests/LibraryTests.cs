@@ -77,6 +77,29 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void Log_clean_up_removes_folders_older_than_a_month_and_keeps_todays()
+        {
+            string cwd = Environment.CurrentDirectory;
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logs-" + Guid.NewGuid().ToString("N"));
+            string old = System.IO.Path.Combine(dir, "LOG", "2020-01-01");
+            string today = System.IO.Path.Combine(dir, "LOG", DateTime.Now.ToString("yyyy-MM-dd"));
+            System.IO.Directory.CreateDirectory(old);
+            System.IO.Directory.CreateDirectory(today);
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                new LogClear().ClearOldLog();
+                for (int i = 0; i < 50 && System.IO.Directory.Exists(old); i++) System.Threading.Thread.Sleep(100);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+            Assert.False(System.IO.Directory.Exists(old));
+            Assert.True(System.IO.Directory.Exists(today));
+        }
+
+        [Fact]
         public void Udp_body_encoded_by_Package_decodes_back()
         {
             var out1 = new Package { Body = new BAuthentic { DeviceID = "DEV001", Reserved = "R" } };

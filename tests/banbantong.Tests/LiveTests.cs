@@ -29,6 +29,15 @@ namespace banbantong.Tests
             Assert.True(video.VideoRecord_Insert());
             Assert.True(video.StopTask());
             Assert.Equal("stopped", (string)backend.State["applianceTask"]["status"]);
+            // The recording host (录播主机): its task is the client's resid, alive while recording.
+            bbtConfig.vedioType = "";
+            VideoInterface host = DataAccess.CreateVidelClass();
+            Assert.True(host.StartRssTask("", ref message), message);
+            Assert.Equal(host.UgID, (string)backend.State["applianceTask"]["guid"]);
+            Assert.True(host.TellDESStillAlive());
+            host.StopTask();
+            Assert.Equal("stopped", (string)backend.State["applianceTask"]["status"]);
+            Assert.False(host.TellDESStillAlive());
             bbtConfig.vedioIp = bbtConfig.vedioType = "";
         }
 

@@ -57,9 +57,11 @@ namespace Seldalio.Campus.Protocol.Hid
             uint numDevices = 0;
             int open_retval = -1;
             System.Text.StringBuilder str = new System.Text.StringBuilder();
-            // The native call writes into this buffer; 260 characters are reserved.
-            str.Length = 260;
+            // The native call writes into this buffer; 260 characters are reserved. The capacity
+            // comes first, so the buffer is one piece: Mono copies a reply back into the last
+            // piece only, which would leave the serial's first 16 characters NUL.
             str.Capacity = 260;
+            str.Length = 260;
 
             // It is good practice to first check if the device is attached. Simply call the 
             // GetNumDevices function, which will return the number of devices with matching VID and PID
