@@ -27,8 +27,7 @@ namespace banbantong
             Name = "FrmSelect";
             Text = "课件资源";
             MainForm frmMain = pageForms.frmMain;
-            frmMain.loadLessonList(unitTag.ToString(), 1, 1000);
-            foreach (JObject item in frmMain.lessonList)
+            foreach (JObject item in frmMain.TeachingResources(unitTag.ToString()))
             {
                 string species = item["SpeciesId"].ToString();
                 bool header = species == "KJ" || species == "XT" || species == "TZZY" || species == "JA";

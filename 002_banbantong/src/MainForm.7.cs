@@ -448,6 +448,22 @@ namespace banbantong
         }
 
         /// <summary>
+        /// The lesson's teaching resources as loadLessonList lists them (for the viewer's chooser),
+        /// leaving the list this window shows as it was.
+        /// </summary>
+        internal JArray TeachingResources(string courseListId)
+        {
+            JArray shown = lessonList;
+            int total = lessonTotal;
+            lessonList = new JArray();
+            loadLessonList(courseListId, 1, 1000);
+            JArray list = lessonList;
+            lessonList = shown;
+            lessonTotal = total;
+            return list;
+        }
+
+        /// <summary>
         /// The teacher's download folder, users\&lt;account&gt;\下载 beside the program.
         /// </summary>
         private string getUserFolder()

@@ -60,6 +60,24 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void The_resource_chooser_lists_the_lessons_teaching_resources_once_whatever_the_main_window_shows()
+        {
+            Ui.SignIn("teacher1", "123456");
+            MainForm main = Ui.Open<MainForm>();
+            Ui.Call(main, "labelMyRes_Click", main, EventArgs.Empty);
+            Ui.PumpUntil(() => main.lessonList.Count > 0);
+            string[] mine = main.lessonList.Select(r => (string)r["ResName"]).ToArray();
+            PageForms viewer = new PageForms(main);
+            viewer.Show();
+            Ui.Call(viewer, "buttonX2_Click", viewer, EventArgs.Empty);
+            string[] listed = Ui.Open<FrmSelect>().Controls[0].Controls.OfType<tool.LessonRow>().Select(r => r.lessonName).ToArray();
+            Assert.Equal(new[] { "课件", "识字课件", "课文插图" }, listed.Take(3));
+            Assert.Single(listed, n => n == "识字课件");
+            Assert.Equal(mine, main.lessonList.Select(r => (string)r["ResName"]));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void A_reused_viewer_tab_carries_the_newly_opened_resource()
         {
             backend.SignIn();

@@ -46,17 +46,33 @@ namespace banbantong.tool
             set { labelInitInfo.Text = value; }
         }
 
+        private bool disposeWhenClosed;
+
         /// <summary>
-        /// The callers end the dialog by disposing it; it is closed first, so that the window it
-        /// kept disabled is enabled again.
+        /// The callers end the dialog by disposing it from their worker's completion, inside
+        /// ShowDialog: it is closed then, so that the window it kept disabled is enabled again,
+        /// and disposed once ShowDialog has returned (a dialog whose window goes while its loop
+        /// runs never returns under Mono).
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && Modal)
             {
+                disposeWhenClosed = true;
                 Close();
+                return;
             }
             base.Dispose(disposing);
+        }
+
+        public new DialogResult ShowDialog()
+        {
+            DialogResult result = base.ShowDialog();
+            if (disposeWhenClosed)
+            {
+                Dispose();
+            }
+            return result;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
