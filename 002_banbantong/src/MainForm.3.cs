@@ -184,6 +184,8 @@ namespace banbantong
 				largeView.PicClick += new LargeView.PicClickEventHandler(this.PicClick);
 				largeView.DownClick += new LargeView.DownClickEventHandler(this.DownClick);
 				largeView.picUrl = this.Icon_LessonList[i]["IconUrl"].ToString();
+				largeView.ShareClassClick += new LargeView.ShareClassClickEventHandler(this.ShareClassClick);
+				largeView.AddMyResClick += new LargeView.AddMyResClickEventHandler(this.IconAddMyRes);
 				this.panelIconList.Controls.Add(largeView);
 			}
 		}

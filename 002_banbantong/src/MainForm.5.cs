@@ -428,10 +428,8 @@ namespace banbantong
                 {
                     ResInfo resInfo = new ResInfo();
                     resInfo.localPath = fullPath;
-                    // Keeps what follows the last backslash, e.g. "C:\docs\Plan.ppt" gives
-                    // "Plan.ppt". A path without a backslash is kept whole, since LastIndexOf
-                    // returns -1.
-                    resInfo.fileName = fullPath.Substring(fullPath.LastIndexOf("\\") + 1);
+                    // Keeps the file's name, e.g. "C:\docs\Plan.ppt" gives "Plan.ppt".
+                    resInfo.fileName = System.IO.Path.GetFileName(fullPath);
                     resInfoList.Add(resInfo);
                 }
 

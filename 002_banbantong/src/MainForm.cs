@@ -759,11 +759,10 @@ namespace banbantong
                         workerFlvState.RunWorkerCompleted += new RunWorkerCompletedEventHandler(flvState_RunWorkerCompleted);
                         workerFlvState.RunWorkerAsync(row);
                     }
-                    // Every non-header row overwrites IconUrl in the shared lessonList entry. An
-                    // item marked "local" therefore starts its progress worker only the first time
-                    // its page is drawn; paging back finds "myres" and skips the check above.
-                    // Row.Tag points at the same JObject, so the click handlers also see "myres".
-                    lessonList[i]["IconUrl"] = "myres";
+                    // Every non-header row other than a local recording marks IconUrl "myres" in the
+                    // shared lessonList entry. Row.Tag points at the same JObject, so the click
+                    // handlers see "myres", and a local recording's "local" (its file in live_screen).
+                    if (!"local".Equals(lessonList[i]["IconUrl"].ToString())) lessonList[i]["IconUrl"] = "myres";
                     row.fileSize = lessonList[i]["ResSize"].ToString();
                     row.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                                 | System.Windows.Forms.AnchorStyles.Right)));

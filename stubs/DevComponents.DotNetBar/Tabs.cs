@@ -283,6 +283,16 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>
+        /// The pages' area takes the control's size at once, also while a designer holds the
+        /// layout: a page placed in it then keeps the size its children were anchored in.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            body.Size = ClientSize;
+        }
+
         public void BeginInit()
         {
         }

@@ -71,6 +71,11 @@ namespace banbantong.Tests
             Ui.PumpUntil(() => banbantong.DAL.FlvResDAL.get(key) != null);
             Assert.StartsWith("screen ", File.ReadAllText(Path.Combine(Application.StartupPath, "live_screen", key + ".mp4")));
             Assert.Equal("0", banbantong.DAL.FlvResDAL.get(key).isUpload);
+            // Listed under 我的微课, it opens its recorded file.
+            Show(main, "labelMyRes_Click");
+            main.OpenClick(Rows(main).Single(r => (string)((JObject)r.Tag)["ResId"] == key), EventArgs.Empty);
+            ResInfo opened = (ResInfo)Ui.Open<PageForms>().tabControl1.SelectedTab.Tag;
+            Assert.Equal(Path.GetFullPath(Path.Combine(Application.StartupPath, "live_screen", key + ".mp4")), Path.GetFullPath(opened.localPath.Replace('\\', '/')));
             Ui.CloseAll();
         }
 
