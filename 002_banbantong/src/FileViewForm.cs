@@ -34,6 +34,16 @@ namespace banbantong
         }
 
         /// <summary>
+        /// A viewer that adds its own content (text, picture) shows it in place of the name
+        /// label, whatever order Mono stacks their windows in when the tab moves the viewer.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            lblFile.Visible = e.Control == lblFile;
+        }
+
+        /// <summary>
         /// Shows resInfo's file.
         /// </summary>
         public virtual void OpenFile()

@@ -463,8 +463,8 @@ namespace banbantong
             {
                 if (DialogResult.Yes.Equals(e.Result))
                 {
-                    timer1.Stop();
-                    (frmMain = new MainForm(this)).Show();
+                    DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    GiveWay();
                     if (frmMain != null)
                     {
 
@@ -588,6 +588,25 @@ namespace banbantong
           }
             backgroundWorker1.RunWorkerAsync();
             this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+        }
+
+        /// <summary>
+        /// A teacher is signed in: the QR poll ends (it stops once no time is left), and the login
+        /// gives way. Shown as a dialog (skpages) it closes with Yes; as the program's own window
+        /// it opens the main window, which hides it.
+        /// </summary>
+        private void GiveWay()
+        {
+            timer1.Stop();
+            TimeCounter = 0;
+            if (Modal)
+            {
+                Close();
+            }
+            else
+            {
+                (frmMain = new MainForm(this)).Show();
+            }
         }
 
         private void FrmLogin_FormClosing(object sender, FormClosingEventArgs e)
@@ -909,7 +928,7 @@ namespace banbantong
                         }
 
                         DialogResult = System.Windows.Forms.DialogResult.Yes;
-                        (frmMain = new MainForm(this)).Show();
+                        GiveWay();
                 }
                 else
                 {

@@ -26,6 +26,36 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void Shown_as_a_dialog_the_login_closes_with_Yes_once_signed_in_and_opens_no_main_window()
+        {
+            FrmLogin login = new FrmLogin(null);
+            Timer typing = new Timer { Interval = 500 };
+            bool typed = false;
+            typing.Tick += (s, e) =>
+            {
+                if (!typed)
+                {
+                    typed = true;
+                    Ui.Field<TextBox>(login, "txtUserId").Text = "teacher1";
+                    Ui.Field<TextBox>(login, "txtPassword").Text = "123456";
+                    Ui.Call(login, "Login");
+                }
+                else
+                {
+                    // Still open after the sign-in: ended here, so the test fails rather than waits.
+                    typing.Stop();
+                    login.Close();
+                }
+            };
+            login.Shown += (s, e) => typing.Start();
+            LoginInfo.UserId = null;
+            Assert.Equal(DialogResult.Yes, login.ShowDialog());
+            Assert.Null(Ui.Open<MainForm>());
+            Assert.Equal("teacher1", LoginInfo.UserId);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void Confirming_the_QR_code_on_the_phone_opens_the_main_window()
         {
             FrmLogin login = new FrmLogin(null);
@@ -89,6 +119,9 @@ namespace banbantong.Tests
             MainForm main = Ui.Open<MainForm>();
             Assert.NotNull(main);
             Assert.False(login.Visible);
+            System.ComponentModel.BackgroundWorker poll = Ui.Field<System.ComponentModel.BackgroundWorker>(login, "backgroundWorker1");
+            Ui.PumpUntil(() => !poll.IsBusy);
+            Assert.False(poll.IsBusy);
             Assert.Equal("第一实验小学", LoginInfo.userInfo["custName"].ToString());
             TreeView tree = main.tvUnits;
             Assert.Equal(new[] { "第一单元", "第二单元" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));

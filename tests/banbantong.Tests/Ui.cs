@@ -70,6 +70,7 @@ namespace banbantong.Tests
         {
             FrmLogin login = new FrmLogin(null);
             login.Show();
+            PumpUntil(() => Field<System.ComponentModel.BackgroundWorker>(login, "backgroundWorker1").IsBusy);
             Field<TextBox>(login, "txtUserId").Text = account;
             Field<TextBox>(login, "txtPassword").Text = password;
             Call(login, "Login");
