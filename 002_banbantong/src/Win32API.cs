@@ -5,8 +5,8 @@ namespace banbantong
 {
     /// <summary>
     /// user32 calls that bring the viewer in front and send it page keys and the mouse wheel, and
-    /// the main window's hotkey.
-    /// Where there is no user32 (Mono on Linux) the calls do nothing.
+    /// the main window's hotkey. Under Mono the program's configuration maps the input calls to
+    /// the stand-in stubs/user32gdi32; a call that is nowhere to be found does nothing.
     /// </summary>
     public class Win32API
     {
@@ -39,8 +39,17 @@ namespace banbantong
             try { return NativeRegisterHotKey(hWnd, id, fsModifiers, vk); } catch (TypeLoadException) { return false; }
         }
 
+        /// <summary>
+        /// Brings the window forward; keyboard input is then directed to it, also where it is one
+        /// of this program's own controls (a viewer tab), which Windows Forms focuses.
+        /// </summary>
         public static bool SetForegroundWindow(IntPtr hWnd)
         {
+            System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle(hWnd);
+            if (control != null)
+            {
+                control.Focus();
+            }
             try { return NativeSetForegroundWindow(hWnd); } catch (TypeLoadException) { return false; }
         }
 

@@ -52,6 +52,11 @@ namespace banbantong.Tests
             tabs.Tabs[0].PerformClick();
             Assert.Same(tabs.Tabs[0], tabs.SelectedTab);
             Assert.Equal("课文插图", viewer.Text);
+            // 放大 sends Control and a wheel notch to the picture, which zooms it.
+            Control picture = tabs.Tabs[0].AttachedControl;
+            viewer.Magnify_Click(viewer, EventArgs.Empty);
+            Ui.PumpUntil(() => picture.Controls.OfType<PictureBox>().Single().Width > picture.ClientSize.Width);
+            Assert.True(picture.Controls.OfType<PictureBox>().Single().Width > picture.ClientSize.Width);
 
             Ui.Call(viewer, "tabControl1_TabItemClose", tabs, new TabStripActionEventArgs(tabs.Tabs[1]));
             TabItem left = Assert.Single(tabs.Tabs.Cast<TabItem>());

@@ -24,6 +24,15 @@ namespace banbantong.ViewForms
             textBox1.BringToFront();
         }
 
+        /// <summary>
+        /// The keys the viewer's page buttons send to this tab go to the text.
+        /// </summary>
+        protected override void OnGotFocus(System.EventArgs e)
+        {
+            base.OnGotFocus(e);
+            textBox1.Focus();
+        }
+
         public override void OpenFile()
         {
             byte[] bytes = File.ReadAllBytes(resInfo.localPath);
