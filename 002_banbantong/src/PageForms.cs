@@ -635,7 +635,7 @@ namespace banbantong
         /// 获取已经打开的资源窗口
         /// </summary>
         /// <param name="strFormName">窗口名</param>
-        /// <param name="strFileName">文件名</param>
+        /// <param name="resInfo">文件：复用的标签显示它的名称并带上它</param>
         public ParentForm Get_OpenForm(string strFormName, ResInfo resInfo)
         {
             ParentForm open_form = null;
