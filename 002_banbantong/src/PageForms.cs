@@ -991,8 +991,8 @@ namespace banbantong
             // hWinPPTView is brought forward first; otherwise the key would go to whatever window
             // is in front.
             Win32API.SetForegroundWindow(hWinPPTView);
-            Win32API.keybd_event((byte)Keys.Next, Win32API.MapVirtualKey((uint)Keys.Next, 0), 0, 0);//按下键
-            Win32API.keybd_event((byte)Keys.Next, Win32API.MapVirtualKey((uint)Keys.Next, 0), 2, 0);//抬起
+            Win32API.keybd_event((byte)Keys.Prior, Win32API.MapVirtualKey((uint)Keys.Prior, 0), 0, 0);//按下键
+            Win32API.keybd_event((byte)Keys.Prior, Win32API.MapVirtualKey((uint)Keys.Prior, 0), 2, 0);//抬起
             // Drawing is restarted on a background thread so the click handler returns without
             // waiting.
             if (this.BoardToolsfrom.drawMode == true)
@@ -1030,8 +1030,8 @@ namespace banbantong
 
             }
             Win32API.SetForegroundWindow(SelectParentForm.Handle);
-            Win32API.keybd_event((byte)Keys.Prior, Win32API.MapVirtualKey((uint)Keys.Prior, 0), 0, 0);//按下键
-            Win32API.keybd_event((byte)Keys.Prior, Win32API.MapVirtualKey((uint)Keys.Prior, 0), 2, 0);//抬起
+            Win32API.keybd_event((byte)Keys.Next, Win32API.MapVirtualKey((uint)Keys.Next, 0), 0, 0);//按下键
+            Win32API.keybd_event((byte)Keys.Next, Win32API.MapVirtualKey((uint)Keys.Next, 0), 2, 0);//抬起
 
             SelectParentForm.Activate();
 

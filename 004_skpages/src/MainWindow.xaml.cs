@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows;
 using banbantong;
 using banbantong.Utils;
@@ -19,6 +20,7 @@ namespace skpages
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            BBTPublic.bbtVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
             if (PublicClass.Get_ServerConfig())
             {
                 HostInfo.HostAddress = new Uri(ServerConfig.SERVER_BASE_URL).Host;

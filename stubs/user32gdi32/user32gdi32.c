@@ -22,7 +22,9 @@
 #define DC_MAGIC 0x44435821
 
 typedef struct { int32_t left, top, right, bottom; } RECT;
-typedef struct { unsigned int width, height; int stride; int format; void *scan0; uintptr_t reserved; } BitmapData;
+/* GdipBitmapLockBits fills the record past Reserved with libgdiplus's own fields (84 bytes in
+ * all, measured on x86-64) and GdipBitmapUnlockBits reads them back, so the record holds them. */
+typedef struct { unsigned int width, height; int stride; int format; void *scan0; uintptr_t reserved; unsigned char libgdiplus[52]; } BitmapData;
 typedef struct { int x, y, width, height; } GpRect;
 typedef struct { int magic; Window window; void *bitmap; } DC;
 
@@ -75,11 +77,19 @@ static int ignore_errors(Display *d, XErrorEvent *e)
 /* Copies the window's pixels at (sx, sy) into the bitmap at (dx, dy), as much as both hold. */
 static int copy_window(Window window, int sx, int sy, void *bitmap, int dx, int dy, int width, int height)
 {
-    XWindowAttributes attributes;
+    XWindowAttributes attributes, screen;
+    Window child;
     unsigned int bw, bh;
-    int ok = 0;
-    if (x() == NULL || bitmap == NULL || LockBits == NULL || !XGetWindowAttributes(display, window, &attributes))
+    int ok = 0, wx, wy, cut;
+    if (x() == NULL || bitmap == NULL || LockBits == NULL || !XGetWindowAttributes(display, window, &attributes)
+        || !XGetWindowAttributes(display, attributes.root, &screen)
+        || !XTranslateCoordinates(display, window, attributes.root, 0, 0, &wx, &wy, &child))
         return 0;
+    /* XGetImage reads only what lies on the screen: the part of the window off it is left out. */
+    if ((cut = -(wx + sx)) > 0) { sx += cut; dx += cut; width -= cut; }
+    if ((cut = -(wy + sy)) > 0) { sy += cut; dy += cut; height -= cut; }
+    if (width > screen.width - (wx + sx)) width = screen.width - (wx + sx);
+    if (height > screen.height - (wy + sy)) height = screen.height - (wy + sy);
     ImageWidth(bitmap, &bw);
     ImageHeight(bitmap, &bh);
     if (width > attributes.width - sx) width = attributes.width - sx;

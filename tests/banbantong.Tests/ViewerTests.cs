@@ -25,6 +25,10 @@ namespace banbantong.Tests
             {
                 using (Bitmap picture = new Bitmap(40, 30))
                 {
+                    using (Graphics g = Graphics.FromImage(picture))
+                    {
+                        g.Clear(Color.Orange);
+                    }
                     picture.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                 }
             }
@@ -103,13 +107,14 @@ namespace banbantong.Tests
             PageForms viewer = new PageForms(null);
             viewer.Show();
             viewer.openForm(Resource("课文插图", "png", null));
+            Ui.Pump();
             BoardTools_2 board = viewer.BoardToolsfrom.Controls.OfType<BoardTools_2>().Single();
-            board.Type = "Blue";
-            board.SetBoard();
-            // Windows captures the viewer under the board; Mono has no user32 for it, so the test
-            // gives the board its background as the capture would.
-            typeof(BoardTools_2).GetField("bg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(board, new Bitmap(200, 100));
-            board.WriteBoardActivate();
+            // The blue pen captures the viewer under the board as its background.
+            board.buttonX2_Click(board, EventArgs.Empty);
+            Bitmap captured = (Bitmap)viewer.BoardToolPictureBox.BackgroundImage;
+            Assert.Equal(new Size(viewer.Width, viewer.Height - 40), captured.Size);
+            Assert.Contains(Enumerable.Range(0, captured.Width * captured.Height),
+                i => captured.GetPixel(i % captured.Width, i / captured.Width).ToArgb() == Color.Orange.ToArgb());
             PictureBox box = viewer.BoardToolPictureBox;
             board.drawPanel_MouseDown(box, new MouseEventArgs(MouseButtons.Left, 1, 20, 50, 0));
             board.drawPanel_MouseMove(box, new MouseEventArgs(MouseButtons.Left, 0, 120, 50, 0));
