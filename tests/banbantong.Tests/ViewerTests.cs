@@ -65,6 +65,16 @@ namespace banbantong.Tests
             Ui.Call(viewer, "tabControl1_TabItemClose", tabs, new TabStripActionEventArgs(tabs.Tabs[1]));
             TabItem left = Assert.Single(tabs.Tabs.Cast<TabItem>());
             Assert.Equal("PicViewForm", left.AttachedControl.Name);
+
+            // The button with the 前进 picture (btnPrePage) sends the text Page Down, the 后退 one Page Up.
+            viewer.openForm(Resource("课文", "txt", string.Join("\r\n", Enumerable.Range(1, 300))));
+            var keys = new System.Collections.Generic.List<Keys>();
+            tabs.Tabs[1].AttachedControl.Controls.OfType<TextBox>().Single().KeyDown += (o, e) => keys.Add(e.KeyCode);
+            Ui.Call(viewer.buttonGroup1, "btnPrePage_Click", viewer, EventArgs.Empty);
+            Ui.PumpUntil(() => keys.Count == 1);
+            Ui.Call(viewer.buttonGroup1, "btnNexPage_Click", viewer, EventArgs.Empty);
+            Ui.PumpUntil(() => keys.Count == 2);
+            Assert.Equal(new[] { Keys.PageDown, Keys.PageUp }, keys.ToArray());
             Ui.CloseAll();
         }
 
