@@ -365,8 +365,10 @@ namespace banbantong
                     gb.DrawLines(pen, lstBuff.ToArray());//鼠标停留位置与下一个位置绘制成线
                     // Drawing straight onto the box shows the stroke at once. pBox_Paint repaints
                     // the same canvas whenever the box is invalidated.
-                    System.Drawing.Graphics g = pPageForms.BoardToolPictureBox.CreateGraphics();
-                    g.DrawImage(canvas, 0, 0);
+                    using (System.Drawing.Graphics g = pPageForms.BoardToolPictureBox.CreateGraphics())
+                    {
+                        g.DrawImage(canvas, 0, 0);
+                    }
                 }
             }
             // endPoint follows the pointer on every move, whether or not a stroke is drawn, so
@@ -988,8 +990,9 @@ namespace banbantong
             // DC.
             PrintWindow(hWnd, hmemdc, 0);
             Bitmap bmp = Bitmap.FromHbitmap(hbitmap);
-            DeleteDC(hscrdc);
+            ReleaseDC(hWnd, hscrdc);
             DeleteDC(hmemdc);
+            DeleteObject(hbitmap);
             return bmp;
         }
         public Bitmap CaptureWindow(IntPtr handle)
