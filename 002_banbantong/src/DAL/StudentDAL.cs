@@ -236,7 +236,7 @@ namespace banbantong.DAL
             if (!IsColumnName(qNo))
                 return null;
           
-            string sql = "select cardId from TB_CARD_RESULT where uptime >=@startTime and upTime <=@endTime and (" + qNo + "<>'' or " + qNo + " is not null)";
+            string sql = "select cardId from TB_CARD_RESULT where uptime >=@startTime and upTime <=@endTime and (" + qNo + "<>'' and " + qNo + " is not null)";
             List<Student> resultList = new List<Student>();
             try
             {
@@ -370,10 +370,10 @@ namespace banbantong.DAL
 
 
         /// <summary>
-        /// Runs sql as given. Returns true only when exactly one row changed, and false on any
-        /// error.
+        /// Runs sql as given. Returns true only when exactly one row changed, or with schema true
+        /// (a CREATE TABLE changes no rows) when it ran, and false on any error.
         /// </summary>
-        public static bool ExecuteNonQuery(string sql)
+        public static bool ExecuteNonQuery(string sql, bool schema = false)
         {
             try
             {
@@ -390,7 +390,7 @@ namespace banbantong.DAL
                     cmd.Dispose();
 
                     Conn.Close();
-                    return Result == 1;
+                    return schema || Result == 1;
                 }
             }
             catch (Exception ex)
@@ -444,7 +444,7 @@ namespace banbantong.DAL
             // Fails, and returns false, when TB_STUDENT already exists. The schema puts no unique
             // rule on cardId, so one card can be bound to several students.
             string sql = "CREATE TABLE TB_STUDENT(id INTEGER PRIMARY KEY AUTOINCREMENT ,studentId varchar(32),studentName varchar(32),classId varchar(32),cardId varchar(32))";
-            return  ExecuteNonQuery(sql);
+            return  ExecuteNonQuery(sql, true);
         }
     }
 }
