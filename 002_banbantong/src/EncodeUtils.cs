@@ -295,7 +295,7 @@ namespace banbantong
         public static string DESEncrypt(string data)
         {
             //原始字符串转换为字节数组
-            byte[] byKey = System.Text.Encoding.UTF8.GetBytes(PASSWORD_CRYPT_KEY);
+            byte[] byKey = System.Text.Encoding.UTF8.GetBytes(PASSWORD_CRYPT_KEY).Take(8).ToArray();
             byte[] byIV = pIV;
 
 
@@ -331,7 +331,7 @@ namespace banbantong
         public static String DESDecrypt(String data)
         {
             //密钥字节数组
-            byte[] byKey = System.Text.Encoding.UTF8.GetBytes(PASSWORD_CRYPT_KEY);
+            byte[] byKey = System.Text.Encoding.UTF8.GetBytes(PASSWORD_CRYPT_KEY).Take(8).ToArray();
             byte[] byIV = pIV;
 
             byte[] byEnc;
