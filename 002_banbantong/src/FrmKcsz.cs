@@ -57,8 +57,8 @@ namespace banbantong
 
         private List<Json> courseList = new List<Json>();//课程列表
         /// <summary>
-        /// Stays an empty ComboItem until a volume combo change assigns the row's selected item.
-        /// AddEduList reads its Value and Text.
+        /// Stays an empty ComboItem until a volume combo change assigns the row's selected item;
+        /// loadVolumeList resets the primary one before reloading. AddEduList reads its Value and Text.
         /// </summary>
         private ComboItem selectedVolumeItem = new ComboItem();
         private ComboItem selectedVolumeItem_Cz = new ComboItem();
@@ -82,10 +82,8 @@ namespace banbantong
             backgroundWorker1.WorkerSupportsCancellation = true;
             workerCz.WorkerSupportsCancellation = true;
             workerGz.WorkerSupportsCancellation = true;
-            // After this assignment eduList and LoginInfo.eduConfList are the same JArray object.
-            // Every Insert and Remove made while the dialog is open changes the shared list at
-            // once, whether or not the user saves later. Only delCourse breaks that link, because
-            // it assigns a new array.
+            // LoginInfo.eduConfList asks the server each time it is read, so eduList is this
+            // dialog's own list. The server changes only through the save and clear calls.
             this.eduList = LoginInfo.eduConfList;
 
         }
@@ -131,8 +129,8 @@ namespace banbantong
         /// </summary>
         private void picClose_Click(object sender, EventArgs e)
         {
-            // No tells the caller the dialog was dismissed. Changes already made to the shared
-            // eduList stay.
+            // No tells the caller the dialog was dismissed. Changes made in this dialog are not
+            // saved.
             this.DialogResult = DialogResult.No;
             this.Close();
         }
@@ -737,6 +735,7 @@ namespace banbantong
             // are cleared first, so a failed request leaves the combo empty. Each item's Value is
             // the courseListId, which becomes volumeId in eduList.
             versionRow.ClearItems();
+            selectedVolumeItem = new ComboItem();
             ServerHelper send = new ServerHelper();
             Json pars = new Json();
             pars.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
@@ -785,6 +784,7 @@ namespace banbantong
         private void loadVolumeCzList(VersionRow versionRow)
         {
             versionRow.ClearItems();
+            selectedVolumeItem_Cz = new ComboItem();
             ServerHelper send = new ServerHelper();
             Json pars = new Json();
             pars.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
@@ -831,6 +831,7 @@ namespace banbantong
         private void loadVolumeGzList(VersionRow versionRow)
         {
             versionRow.ClearItems();
+            selectedVolumeItem_Gz = new ComboItem();
             ServerHelper send = new ServerHelper();
             Json pars = new Json();
             pars.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
@@ -1082,6 +1083,10 @@ namespace banbantong
             // while it is present does nothing and makes no server call.
             if (flag.Equals("gz"))
             {
+                if (this.selectedVolumeItem_Gz.Value == null)
+                {
+                    return;
+                }
                 //判断该课程是否已经存在
                 bool exists = false;
                 // Every entry must carry courseId, gradeId, versionId and volumeId. ToString on a
@@ -1100,6 +1105,12 @@ namespace banbantong
                 {
                     return;
                 }
+                //获得第一个课
+                var r = getFirstLesson(((this.selectedVolumeItem_Gz.Value).ToString()));
+                if (r == null)
+                {
+                    return;
+                }
                 // Any exception from the removal is ignored, and the new entry is inserted either
                 // way.
                 try
@@ -1109,8 +1120,6 @@ namespace banbantong
                 catch (Exception)
                 {
                 }
-                //获得第一个课
-                var r = getFirstLesson(((this.selectedVolumeItem_Gz.Value).ToString()));
                 // articleId and articleName come from getFirstLesson for the chosen volume.
                 // eduConfListId is a new GUID made on the client, so each replacement gets a new
                 // id. Entries loaded from LoginInfo.eduConfList keep the ids they came with.
@@ -1132,6 +1141,10 @@ namespace banbantong
 
             if (flag.Equals("cz"))
             {
+                if (this.selectedVolumeItem_Cz.Value == null)
+                {
+                    return;
+                }
                 //判断该课程是否已经存在
                 bool exists = false;
                 foreach (JObject item in eduList)
@@ -1145,6 +1158,12 @@ namespace banbantong
                 {
                     return;
                 }
+                //获得第一个课
+                var r = getFirstLesson(((this.selectedVolumeItem_Cz.Value).ToString()));
+                if (r == null)
+                {
+                    return;
+                }
                 try
                 {
                     RemoveEduList("cz");
@@ -1152,8 +1171,6 @@ namespace banbantong
                 catch (Exception)
                 {
                 }
-                //获得第一个课
-                var r = getFirstLesson(((this.selectedVolumeItem_Cz.Value).ToString()));
                 var eduItem = new JObject(
                                     new JProperty("articleId",r.fileKey),
                                     new JProperty("articleName", r.fileName),
@@ -1170,6 +1187,10 @@ namespace banbantong
             }
             if (flag.Equals("xx"))
             {
+                if (this.selectedVolumeItem.Value == null)
+                {
+                    return;
+                }
                 //判断该课程是否已经存在
                 bool exists = false;
                 foreach (JObject item in eduList)
@@ -1183,6 +1204,12 @@ namespace banbantong
                 {
                     return;
                 }
+                //获得第一个课
+                var r = getFirstLesson(((this.selectedVolumeItem.Value).ToString()));
+                if (r == null)
+                {
+                    return;
+                }
                 try
                 {
                     RemoveEduList("xx");
@@ -1190,8 +1217,6 @@ namespace banbantong
                 catch (Exception)
                 {
                 }
-                //获得第一个课
-                var r = getFirstLesson(((this.selectedVolumeItem.Value).ToString()));
                 var eduItem = new JObject(
                                     new JProperty("articleId", r.fileKey),
                                     new JProperty("articleName", r.fileName),
@@ -1695,7 +1720,7 @@ namespace banbantong
                     {
                         VersionRow vr = ctrl as VersionRow;
                        
-                        foreach (JObject item in eduList)
+                        foreach (JObject item in (JArray)eduList.DeepClone())
                         {
                             // String == compares values. The row's Tag holds the versionId that
                             // loadVersionList set.
@@ -1713,6 +1738,8 @@ namespace banbantong
                                 // loadVolumeList, which clears the row's volumes, refills them and
                                 // selects index 0, so a value set earlier would be lost.
                                 vr.SelectedValue = item["volumeId"].ToString();
+                                RemoveEduList("xx");
+                                eduList.Insert(0, item);
                             }
                         }
                     }
@@ -1746,7 +1773,7 @@ namespace banbantong
                     {
                         VersionRow vr = ctrl as VersionRow;
 
-                        foreach (JObject item in eduList)
+                        foreach (JObject item in (JArray)eduList.DeepClone())
                         {
                             if (vr.Tag.ToString() == item["versionId"].ToString() && selectedCourseCode_Gz == item["courseId"].ToString() && selectedGradeCode_Gz == item["gradeId"].ToString())
                             {
@@ -1757,6 +1784,8 @@ namespace banbantong
                                 eduConfListId_Gz = item["eduConfListId"].ToString();
                                 versionGzCheckedChanged(vr, new EventArgs());
                                 vr.SelectedValue = item["volumeId"].ToString();
+                                RemoveEduList("gz");
+                                eduList.Insert(0, item);
                             }
                         }
                     }
@@ -1791,7 +1820,7 @@ namespace banbantong
                     {
                         VersionRow vr = ctrl as VersionRow;
 
-                        foreach (JObject item in eduList)
+                        foreach (JObject item in (JArray)eduList.DeepClone())
                         {
                             if (vr.Tag.ToString() == item["versionId"].ToString() && selectedCourseCode_Cz == item["courseId"].ToString() && selectedGradeCode_Cz == item["gradeId"].ToString())
                             {
@@ -1800,6 +1829,8 @@ namespace banbantong
                                 eduConfListId_Cz = item["eduConfListId"].ToString();
                                 versionCzCheckedChanged(vr, new EventArgs());
                                 vr.SelectedValue = item["volumeId"].ToString();
+                                RemoveEduList("cz");
+                                eduList.Insert(0, item);
                             }
                         }
                     }
@@ -2244,10 +2275,7 @@ namespace banbantong
         /// 清除所有设置
         /// </summary>
         private void delCourse() {
-            // The local list is replaced before the request, so it is empty whatever the server
-            // answers. LoginInfo.eduConfList still holds the old array and its entries, and later
-            // edits in this dialog go to the new one.
-            eduList = new JArray();
+            // The local list is emptied only when the server reports success.
             ServerHelper send = new ServerHelper();
             Json pars = new Json();
             pars.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
