@@ -454,7 +454,7 @@ namespace banbantong
                             {
                                 lessonList.Add(a5);
                             }
-                            lessonTotal = TeachKjList.Count + TeachXtList.Count + TeachTzList.Count;
+                            lessonTotal = TeachKjList.Count + TeachXtList.Count + TeachTzList.Count + TeachJAList.Count;
                             // Ceiling division. For example, 15 rows at 7 per page is 3 pages and
                             // 14 rows is 2.
                             if (lessonTotal <= lessonPageSize)
@@ -1301,8 +1301,8 @@ namespace banbantong
         }
 
         /// <summary>
-        /// Appends regional resources to lessonList. It sets no page count, so the pager keeps the
-        /// values loadList reset.
+        /// Appends regional resources to lessonList and sets the page count from the whole list,
+        /// as loadXiaoBenRes does.
         /// </summary>
         private void loadQuyuRes(string courseListId, int pageno, int pagesize)
         {
@@ -1347,6 +1347,23 @@ namespace banbantong
                     foreach (JObject jOb in lessonQuYuList)
                     {
                         lessonList.Add(jOb);
+                    }
+                }
+                lessonTotal = lessonList.Count;
+
+                if (lessonTotal <= lessonPageSize)
+                {
+                    lessonPageNo = 1;
+                }
+                else
+                {
+                    if (lessonTotal % lessonPageSize == 0)
+                    {
+                        lessonPageNo = lessonTotal / lessonPageSize;
+                    }
+                    else
+                    {
+                        lessonPageNo = lessonTotal / lessonPageSize + 1;
                     }
                 }
             }
@@ -2850,9 +2867,9 @@ namespace banbantong
             {
                 Uri httpUrl;
                 HttpWebRequest httpReq;
-                HttpWebResponse httpResp;
-                Stream respStream;
-                FileStream fs;
+                HttpWebResponse httpResp = null;
+                Stream respStream = null;
+                FileStream fs = null;
 
                 try
                 {
@@ -2943,6 +2960,9 @@ namespace banbantong
                 }
                 catch (Exception ex)
                 {
+                    if (respStream != null) respStream.Close();
+                    if (httpResp != null) httpResp.Close();
+                    if (fs != null) fs.Close();
                     ErrorLog.LogText lt = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     lt.LogWriter(ex.Message + "\r\n" + ex.StackTrace, true);
                     string message = ex.Message;
@@ -3159,9 +3179,9 @@ namespace banbantong
             {
                 Uri httpUrl;
                 HttpWebRequest httpReq;
-                HttpWebResponse httpResp;
-                Stream respStream;
-                FileStream fs;
+                HttpWebResponse httpResp = null;
+                Stream respStream = null;
+                FileStream fs = null;
                 try
                 {
                     httpUrl = new Uri(pom["DownloadUrl"].ToString());
@@ -3239,6 +3259,9 @@ namespace banbantong
                 }
                 catch (Exception ex)
                 {
+                    if (respStream != null) respStream.Close();
+                    if (httpResp != null) httpResp.Close();
+                    if (fs != null) fs.Close();
                     ErrorLog.LogText lt = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     lt.LogWriter(ex.Message + "\r\n" + ex.StackTrace, true);
                     string message = ex.Message;
@@ -3324,6 +3347,10 @@ namespace banbantong
                 jsonParam.Add("resourceType", ri.resourceType);
                 json.Add("Params", jsonParam);
                 result = helper.PostData(url, json);
+                if (string.IsNullOrEmpty(result) || "01".Equals(result))
+                {
+                    result = "{\"Status\":\"1\",\"Msg\":\"删除异常\"}";
+                }
             }
             else
             {
