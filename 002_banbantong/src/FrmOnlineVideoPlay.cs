@@ -26,10 +26,10 @@ namespace banbantong
             InitializeComponent();
 
             webBrowser1.Select();
-            webBrowser1.Url = new Uri(@"/VideoPlay.html");
+            webBrowser1.Url = new Uri(System.IO.Path.GetFullPath(@"/VideoPlay.html"));
 
-            HtmlDocument mshtml = (HtmlDocument)webBrowser1.Document.DomDocument;
-            HtmlElement element = (HtmlElement)webBrowser1.Document.Body.DomElement;
+            HtmlDocument mshtml = webBrowser1.Document;
+            HtmlElement element = mshtml != null ? mshtml.Body : null;
             string strScript = "var player = jwplayer(\\'container\\');";
             strScript += "     player.setup({ ";
             strScript += "     flashplayer: \\'jwplayer/player.swf\\', ";
