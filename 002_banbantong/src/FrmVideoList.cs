@@ -99,9 +99,28 @@ namespace banbantong
         #region 加载资源列表
         private void InvokeBindDataGrid()
         {
-            // Invoke runs loadClassList on the thread that owns panelYesList, and this thread
-            // waits until it returns. The list is therefore fetched and built on the UI thread.
-            this.panelYesList.Invoke(bindDataGridDelegate);
+            // The list is fetched on this thread. Invoke then runs loadClassList on the thread
+            // that owns panelYesList, and this thread waits until it returns.
+            try
+            {
+                VideoInterface viInter = DataAccess.CreateVidelClass();
+                MyLpList = viInter.GetFileList();
+            }
+            catch (Exception ex)
+            {
+                MyLpList = null;
+                ErrorLog.LogText logText = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
+                logText.ErrWriter(ex);
+            }
+            try
+            {
+                this.panelYesList.Invoke(bindDataGridDelegate);
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.LogText logText = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
+                logText.ErrWriter(ex);
+            }
         }
         #endregion
 
@@ -171,9 +190,6 @@ namespace banbantong
                 // Old rows are removed first so a refresh does not stack a second copy of the
                 // list.
                 this.panelYesList.Controls.Clear();
-                VideoInterface viInter = DataAccess.CreateVidelClass();
-                MyLpList = new JArray();
-                MyLpList = viInter.GetFileList();
                 // The loading dialog is closed before the null check so it goes away whether or
                 // not data came back.
                 progressForm.Close();
@@ -202,10 +218,10 @@ namespace banbantong
                         lessonrow.DownClick += new LessonRow.DownClickEventHandler(labelDoubleClick);
                         lessonrow.DownLoadClick += new LessonRow.DownLoadClickEventHandler(labelDownLoadClick);
                         lessonrow.Tag = jo;
-                        // This takes the text between the first and second dot, so "lesson.mp4"
-                        // gives "mp4". A name without a dot throws here, and the catch keeps only
-                        // the rows added so far.
-                        lessonrow.lessonImageLocation = jo["file"].ToString().Split('.')[1].ToString().Trim();
+                        // This takes the text after the last dot, so "lesson.mp4" gives "mp4". A
+                        // name without a dot gives an empty type.
+                        string[] fileParts = jo["file"].ToString().Split('.');
+                        lessonrow.lessonImageLocation = fileParts.Length > 1 ? fileParts[fileParts.Length - 1].Trim() : "";
                         lessonrow.lessonId = jo["ugid"].ToString().Trim();
                         // The file name is URL-decoded only for display. resInfo.fileName keeps
                         // the raw value.
@@ -509,6 +525,9 @@ namespace banbantong
             try
             {
                 string error_mess = "";
+                HttpWebResponse response = null;
+                Stream responseStream = null;
+                Stream stream = null;
                 try
                 {
                     Uri httpURL = new Uri(disc["DownloadUrl"].ToString());
@@ -519,9 +538,9 @@ namespace banbantong
                     http.Timeout = 30 * 1000;//设置超时时间
                     http.ContentType = "application/x-www-form-urlencoded";
                     //获取服务端返回的响应 
-                    HttpWebResponse response = (HttpWebResponse)http.GetResponse();
-                    Stream responseStream = response.GetResponseStream();
-                    Stream stream = new FileStream(disc["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
+                    response = (HttpWebResponse)http.GetResponse();
+                    responseStream = response.GetResponseStream();
+                    stream = new FileStream(disc["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
                     long totalBytes = response.ContentLength;
                     double fileTotalSize =FmtFileSize(disc["size"].ToString().Trim());
                     double totalDownloadedByte = 0.00;
@@ -578,6 +597,9 @@ namespace banbantong
                 }
                 catch (Exception exFile)
                 {
+                    if (responseStream != null) responseStream.Close();
+                    if (response != null) response.Close();
+                    if (stream != null) stream.Close();
                     ErrorLog.LogText logTextFile = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     logTextFile.ErrWriter(exFile);
                     error_mess = exFile.Message;
