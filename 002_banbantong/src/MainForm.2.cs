@@ -62,8 +62,8 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status = ((object)jObject["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray jArray = new Newtonsoft.Json.Linq.JArray();
-            // Any Status other than "0" leaves MyJaList unchanged, so it may still hold the
-            // previous call's items or be unset.
+            // Any Status other than "0" leaves MyJaList empty apart from the marker below.
+            this.MyJaList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status.Trim()))
             {
                 this.MyJaList = (Newtonsoft.Json.Linq.JArray)(object)jObject["Result"];
@@ -97,6 +97,7 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject2 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status2 = ((object)jObject2["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray jArray2 = new Newtonsoft.Json.Linq.JArray();
+            this.MyKjList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status2.Trim()))
             {
                 this.MyKjList = (Newtonsoft.Json.Linq.JArray)(object)jObject2["Result"];
@@ -119,6 +120,7 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject3 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status3 = ((object)jObject3["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray jArray3 = new Newtonsoft.Json.Linq.JArray();
+            this.MyXtList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status3.Trim()))
             {
                 this.MyXtList = (Newtonsoft.Json.Linq.JArray)(object)jObject3["Result"];
@@ -141,6 +143,7 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject4 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status4 = ((object)jObject4["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray jArray4 = new Newtonsoft.Json.Linq.JArray();
+            this.MyDzkbList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status4.Trim()))
             {
                 this.MyDzkbList = (Newtonsoft.Json.Linq.JArray)(object)jObject4["Result"];
@@ -173,6 +176,7 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject5 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status5 = ((object)jObject5["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray jArray5 = new Newtonsoft.Json.Linq.JArray();
+            this.MyTzList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status5.Trim()))
             {
                 this.MyTzList = (Newtonsoft.Json.Linq.JArray)(object)jObject5["Result"];
@@ -192,11 +196,12 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject6 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status6 = ((object)jObject6["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray result = new Newtonsoft.Json.Linq.JArray();
+            this.MyDxaList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status6.Trim()))
             {
                 result = (Newtonsoft.Json.Linq.JArray)(object)jObject6["Result"];
                 // Unlike the other types, the "DXA" marker is added only when the server returned
-                // at least one item. With an empty result, MyDxaList is not reassigned and gets no
+                // at least one item. With an empty result, MyDxaList stays empty and gets no
                 // marker.
                 if (((Newtonsoft.Json.Linq.JContainer)result).Count > 0)
                 {
@@ -231,6 +236,7 @@ namespace banbantong
             Newtonsoft.Json.Linq.JObject jObject7 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status7 = ((object)jObject7["Status"]).ToString();
             Newtonsoft.Json.Linq.JArray jArray7 = new Newtonsoft.Json.Linq.JArray();
+            this.MyLpList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status7.Trim()))
             {
                 this.MyLpList = (Newtonsoft.Json.Linq.JArray)(object)jObject7["Result"];
