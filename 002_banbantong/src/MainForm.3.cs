@@ -205,6 +205,9 @@ namespace banbantong
 			ResInfo resInfo = dictionary["resInfo"] as ResInfo;
 			try
 			{
+				HttpWebResponse httpWebResponse = null;
+				Stream responseStream = null;
+				FileStream fileStream = null;
 				try
 				{
 					// The extra parameters start with "&", so DownloadUrl must already carry a
@@ -216,10 +219,10 @@ namespace banbantong
 					httpWebRequest.Method = "GET";
 					httpWebRequest.Timeout = 30000;
 					httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-					HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-					Stream responseStream = httpWebResponse.GetResponseStream();
+					httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+					responseStream = httpWebResponse.GetResponseStream();
 					// FileMode.Create overwrites any earlier file at LocalPath.
-					FileStream fileStream = new FileStream(dictionary["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
+					fileStream = new FileStream(dictionary["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
 					long contentLength = httpWebResponse.ContentLength;
 					LogText.WriteLog(contentLength.ToString());
 					int num = 0;
@@ -278,6 +281,12 @@ namespace banbantong
 					logText.LogWriter(ex2.Message + "\r\n" + ex2.StackTrace, true);
 					resInfo.IsDownload = false;
 					resInfo.errorMsg = ex2.Message;
+				}
+				finally
+				{
+					if (fileStream != null) fileStream.Close();
+					if (responseStream != null) responseStream.Close();
+					if (httpWebResponse != null) httpWebResponse.Close();
 				}
 				// Reached after both success and a caught download error, so Result is set either
 				// way.
@@ -561,6 +570,9 @@ namespace banbantong
 			ResInfo resInfo = dictionary["resInfo"] as ResInfo;
 			try
 			{
+				HttpWebResponse httpWebResponse = null;
+				Stream responseStream = null;
+				FileStream fileStream = null;
 				try
 				{
 					Uri requestUri = new Uri(dictionary["DownloadUrl"].ToString());
@@ -568,9 +580,9 @@ namespace banbantong
 					httpWebRequest.Method = "GET";
 					httpWebRequest.Timeout = 30000;
 					httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-					HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-					Stream responseStream = httpWebResponse.GetResponseStream();
-					FileStream fileStream = new FileStream(dictionary["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
+					httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+					responseStream = httpWebResponse.GetResponseStream();
+					fileStream = new FileStream(dictionary["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
 					long contentLength = httpWebResponse.ContentLength;
 					int num = 0;
 					double num2 = 0.0;
@@ -622,6 +634,12 @@ namespace banbantong
 					logText.LogWriter(ex2.Message + "\r\n" + ex2.StackTrace, true);
 					resInfo.IsDownload = false;
 					resInfo.errorMsg = ex2.Message;
+				}
+				finally
+				{
+					if (fileStream != null) fileStream.Close();
+					if (responseStream != null) responseStream.Close();
+					if (httpWebResponse != null) httpWebResponse.Close();
 				}
 				e.Result = resInfo;
 			}
