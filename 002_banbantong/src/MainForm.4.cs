@@ -184,7 +184,6 @@ namespace banbantong
                         // ShowDialog blocks this handler, so the IsDownload check below only runs
                         // after the progress dialog has closed.
                         fpb.ShowDialog();
-                        if (resInfo.IsDownload)
                         {
                             if (resInfo.IsDownload)
                             {
@@ -610,6 +609,18 @@ namespace banbantong
         {
             // Both branches hide the layer and reload the "my" list, so the view always shows the
             // server state after a delete attempt.
+            if (e.Error != null)
+            {
+                cmd.isShow = false;
+                cmd.HideOpaqueLayer();
+                lessonList = new JArray();
+                FrmOkTip ftErr = new FrmOkTip();
+                ftErr.label1.Text = "对不起，请求异常：" + e.Error.Message;
+                ftErr.Show();
+                lessonFlag = "my";
+                loadList(lessonFlag);
+                return;
+            }
             JObject obj = e.Result as JObject;
             String Status = obj["Status"].ToString();
             if ("0".Equals(Status.Trim()))
