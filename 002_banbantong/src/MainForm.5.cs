@@ -332,9 +332,11 @@ namespace banbantong
             {
                 if (lessonFlag.Equals("teach"))
                 {
-                    // The same applies here: a second click while backgroundWorker2 is busy
-                    // throws.
-                    backgroundWorker2.RunWorkerAsync(pageEx1.pageNo);
+                    // A click while backgroundWorker2 is still busy is ignored.
+                    if (!backgroundWorker2.IsBusy)
+                    {
+                        backgroundWorker2.RunWorkerAsync(pageEx1.pageNo);
+                    }
                 }
                 if (lessonFlag.Equals("quyu"))
                 {
