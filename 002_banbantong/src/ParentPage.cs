@@ -45,6 +45,7 @@ namespace banbantong
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(549, 311);
+            Controls.Add(BoardToolPanel);
             Controls.Add(BoardToolPictureBox);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             Name = "ParentPage";
