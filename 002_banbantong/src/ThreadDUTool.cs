@@ -41,12 +41,13 @@ namespace banbantong
 
         public void DownloadBegin(string strUrl,string strLocalPath, string strFileName)
         {
+            isDownload = false;
             LocalPath = strLocalPath;
             strDownloadUrl = strUrl;
             FileName = strFileName;
 
             HttpWebRequest urlrequest;
-            // Stays 0 if the size request throws.
+            // A failing size request is passed on to the caller.
             long totalLength=0;
 
             try
@@ -57,6 +58,7 @@ namespace banbantong
             }
             catch (System.Exception ex)
             {
+                throw;
             }
 
             threadw = new bool[thread];
@@ -235,6 +237,8 @@ namespace banbantong
                     totalLeng += contentLeng;
                     flstrm.Write(buff, 0, contentLeng);
                 }
+                flstrm.Close();
+                ((FtpWebResponse)ftpws.GetResponse()).Close();
                 flag = true;
             }
             catch (System.Exception ex)
@@ -288,10 +292,10 @@ namespace banbantong
             flag = true;
             int result = O_filesize - downloadCount;
 
-            // Split_File writes filesizew[i] bytes per part, one less than the part's share, so
-            // the parts total O_filesize - thread bytes. For 1005 bytes over 10 parts that is 9 *
-            // 99 + 104 = 995.
-            if (O_filesize == downloadCount+(thread))
+            // Split_File writes filesizew[i] + 1 bytes per part, the part's full share, so
+            // the parts total O_filesize bytes. For 1005 bytes over 10 parts that is 9 *
+            // 100 + 105 = 1005.
+            if (O_filesize == downloadCount)
                 flag = true;
             else
                 flag = false;
@@ -365,9 +369,9 @@ namespace banbantong
                         filestartw[i] = s * i;
                         filesizew[i] = e - 1;
                     }
-                    // Writes filesizew[i] bytes from the part's start offset. With s = 100 that is
-                    // 99 bytes for each of parts 0-8.
-                    fstream.Write(ptArr, filestartw[i], filesizew[i]);
+                    // Writes filesizew[i] + 1 bytes from the part's start offset. With s = 100 that is
+                    // 100 bytes for each of parts 0-8.
+                    fstream.Write(ptArr, filestartw[i], filesizew[i] + 1);
                     fstream.Close();
                 }
             }
