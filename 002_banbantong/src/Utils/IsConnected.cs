@@ -24,7 +24,7 @@ namespace banbantong.Utils
 
             for (int i = 0; i < dwRetVal; i++)
             {
-                string remoteAddress = GetIpAddress(mibList[i].dwRemoteAddr) + ":" + GetTcpPort(mibList[i].dwRemotePort).ToString();
+                string remoteAddress = GetIpAddress((uint)mibList[i].dwRemoteAddr) + ":" + GetTcpPort(mibList[i].dwRemotePort).ToString();
                 if (remoteAddress == host + ":" + port)
                     return mibList[i].dwState;
             }
