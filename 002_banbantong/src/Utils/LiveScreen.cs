@@ -257,10 +257,8 @@ namespace banbantong.Utils
                     ErrorLog.LogText log1 = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     log1.LogWriter(flv.resName + "微课录制结束。。。" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), false);
                     Json postData = new Json();
-                    // "hh" is a 12-hour clock without AM/PM, so at 14:05:09 the time part is
-                    // "020509", the same as at 02:05:09.
-                    postData.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
-                    postData.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+                    postData.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddHHmmss"));
+                    postData.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     postData.Add("AppId", "YOUR_APP_ID");
                     postData.Add("Source", "BBT-PC");
                     postData.Add("versionId", flv.versionId);
@@ -326,8 +324,8 @@ namespace banbantong.Utils
                     ErrorLog.LogText log1 = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     log1.LogWriter(flv.resName + "微课录制结束。。。" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), false);
                     Json postData = new Json();
-                    postData.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddhhmmss"));
-                    postData.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+                    postData.Add("StreamingNo", DateTime.Now.ToString("yyyyMMddHHmmss"));
+                    postData.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     postData.Add("AppId", "YOUR_APP_ID");
                     postData.Add("Source", "BBT-PC");
                     postData.Add("versionId", flv.versionId);
@@ -364,8 +362,8 @@ namespace banbantong.Utils
             // The request body is GBK, while the reply is read as UTF-8.
             Encoding myEncoding = System.Text.Encoding.GetEncoding("GBK");
             // Every '[', ']' and '\' is stripped from the whole JSON text, values included, so
-            // "x[1]" is sent as "x1". The body is not URL-encoded.
-            string jsonString = "JsonInfo=" + postData.Value.Replace("[", "").Replace("]", "").Replace("\\", "");
+            // "x[1]" is sent as "x1". The JSON text is URL-encoded from its GBK bytes.
+            string jsonString = "JsonInfo=" + System.Web.HttpUtility.UrlEncode(postData.Value.Replace("[", "").Replace("]", "").Replace("\\", ""), myEncoding);
             byte[] data = myEncoding.GetBytes(jsonString);
 
             // This is created outside the try, so a bad server address throws to the caller.
