@@ -22,7 +22,7 @@ namespace banbantong.Utils
            // A missing subkey gives "".
            if (aimdir != null)
            {
-               registData = aimdir.GetValue(name).ToString();
+               registData = aimdir.GetValue(name, "").ToString();
            }
            return registData;
        }
