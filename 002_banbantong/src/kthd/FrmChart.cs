@@ -344,7 +344,7 @@ namespace banbantong.kthd
 
         private void lblNext_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-           if (qNo == 10) return;
+           if (qNo >= maxIndex) return;
             qNo = qNo + 1;       
             lblIndex.Text = qNo + "/" + maxIndex;
             loadChart();
