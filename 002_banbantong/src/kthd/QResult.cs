@@ -377,11 +377,12 @@ namespace banbantong.kthd
             // Index 5 is the chart image column, the sixth column InitTableQ adds; the hidden
             // DevNo column still counts toward that index, so reordering the columns moves the
             // target. A row index of -1 means the header was clicked and is ignored. The chart
-            // opened here uses this control's qNo property, not the clicked row's QNo cell.
-            if (colIndex == 5 && e.RowIndex != -1)
+            // opened here uses the clicked row's QNo cell, which only the question table has.
+            if (colIndex == 5 && e.RowIndex != -1 && "question".Equals(qType))
             {
 
-                QChart qchart = new QChart(this.courseId, this.qNo);
+                String rowQNo = Convert.ToString(dataGridView1.Rows[e.RowIndex].Cells["QNo"].Value);
+                QChart qchart = new QChart(this.courseId, rowQNo);
                 this.Parent.Controls.Add(qchart);
                 qchart.BringToFront();
             }
