@@ -310,7 +310,7 @@ namespace banbantong.resList
                                 dataRow["editTime"] = jobj["CreateTime"] + "";
                                 dataRow["fileUrl"] = jobj["FileUrl"] + "";
                                 dataRow["resAuthor"] = "";
-                                dataTable.Rows.Add(dataRow);
+                                this.Invoke((MethodInvoker)delegate { dataTable.Rows.Add(dataRow); });
                             }
                             loadDataWorker.ReportProgress(100, "");
                         }
@@ -442,6 +442,8 @@ namespace banbantong.resList
             else
             {
                 txtResName.ButtonClear.Visible = false;
+                if (loadDataWorker.IsBusy)
+                    return;
                 dataTable.Clear();
                 lblNoRess.Visible = false;
                 pForm.labelResCount.Visible = true;
@@ -458,6 +460,9 @@ namespace banbantong.resList
             ResInfo resInfo = arguments["resInfo"] as ResInfo;
             try
             {
+                HttpWebResponse httpWebResponse = null;
+                Stream httpResponseStream = null;
+                FileStream fileStream = null;
                 try
                 {
                     Uri downloadUri = new Uri(arguments["DownloadUrl"].ToString());
@@ -465,9 +470,9 @@ namespace banbantong.resList
                     httpWebRequest.Method = "GET";
                     httpWebRequest.Timeout = 30000;
                     httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-                    HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                    Stream httpResponseStream = httpWebResponse.GetResponseStream();
-                    FileStream fileStream = new FileStream(arguments["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
+                    httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                    httpResponseStream = httpWebResponse.GetResponseStream();
+                    fileStream = new FileStream(arguments["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
                     long fileSize = httpWebResponse.ContentLength;
                     double allByte = 0;
                     double fileByte = (double)fileSize;
@@ -505,7 +510,7 @@ namespace banbantong.resList
                         }
                         allByte += tempByte;
                         fileStream.Write(bufferBytes, 0, tempByte);
-                        tempValue = (int)((allByte / fileByte) * 100);
+                        tempValue = fileSize > 0 ? (int)((allByte / fileByte) * 100) : 0;
                         btnText = "已下载:" + FileUtils.FmtFileSize(allByte) + "/" + fileSizeStr;
                         worker.ReportProgress(tempValue, btnText);
                     }
@@ -516,6 +521,9 @@ namespace banbantong.resList
                 }
                 catch (Exception ex)
                 {
+                    if (httpResponseStream != null) httpResponseStream.Close();
+                    if (httpWebResponse != null) httpWebResponse.Close();
+                    if (fileStream != null) fileStream.Close();
                     ErrorLog.LogText log = new ErrorLog.LogText(System.DateTime.Now.ToString("yyyy-MM-dd"));
                     log.LogWriter(ex.Message + "\r\n" + ex.StackTrace, true);
                     string md = ex.Message;
@@ -757,8 +765,17 @@ namespace banbantong.resList
 
             string resultJson = sh.PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_DEL_MYRES_URL, json);
 
-            object resultInfo = JsonConvert.DeserializeObject(resultJson);
-            JObject jo = JObject.Parse(resultJson);
+            JObject jo = new JObject();
+            try
+            {
+                object resultInfo = JsonConvert.DeserializeObject(resultJson);
+                jo = JObject.Parse(resultJson);
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.LogText log = new ErrorLog.LogText(System.DateTime.Now.ToString("yyyy-MM-dd"));
+                log.LogWriter(ex.Message + "\r\n" + ex.StackTrace, true);
+            }
             e.Result = jo;
         }
 
