@@ -80,7 +80,7 @@ namespace banbantong.resList
         {
             int clicColumn = e.ColumnIndex;
             //本地打开资源
-            if (clicColumn == 2 && e.RowIndex != -1)
+            if (clicColumn == 10 && e.RowIndex != -1)
             {
                 try
                 {
@@ -124,7 +124,7 @@ namespace banbantong.resList
                 }
             }
             //加入到我的资源
-            if (clicColumn == 3 && e.RowIndex != -1)
+            if (clicColumn == 11 && e.RowIndex != -1)
             {
                 String resId = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["ResId"].Value.ToString();
                 String resClass = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["resClass"].Value.ToString();
@@ -263,6 +263,7 @@ namespace banbantong.resList
      
         private void buttonX2_Click(object sender, EventArgs e)
         {
+            if (loadDataWorker.IsBusy) return;
             InitDataTable();
             lblNoRess.Visible = false;
             pForm.labelResCount.Visible = true;
@@ -283,6 +284,9 @@ namespace banbantong.resList
 
             Dictionary<string, Object> ht = (Dictionary<string, Object>)e.Argument;
             ResInfo resInfo = ht["resInfo"] as ResInfo;
+            HttpWebResponse httpWebResponse = null;
+            Stream responseStream = null;
+            FileStream localFileStream = null;
             try
             {
                 try
@@ -292,10 +296,10 @@ namespace banbantong.resList
                     httpWebRequest.Method = "GET";
                     httpWebRequest.Timeout = 30000;
                     httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-                    HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                    Stream responseStream = httpWebResponse.GetResponseStream();
+                    httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                    responseStream = httpWebResponse.GetResponseStream();
 
-                    FileStream localFileStream = new FileStream(ht["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
+                    localFileStream = new FileStream(ht["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
                     long totalSize = httpWebResponse.ContentLength;
                     int size = 0;
                     double completedSize = 0;
@@ -352,6 +356,13 @@ namespace banbantong.resList
                 }
                 catch (Exception ex)
                 {
+                    if (responseStream != null) responseStream.Close();
+                    if (httpWebResponse != null) httpWebResponse.Close();
+                    if (localFileStream != null)
+                    {
+                        localFileStream.Close();
+                        try { File.Delete(ht["LocalPath"].ToString()); } catch (Exception) { }
+                    }
                     LogText logtext = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     logtext.LogWriter(ex.Message + "\r\n" + ex.StackTrace, true);
                     String err = ex.Message;
@@ -456,6 +467,7 @@ namespace banbantong.resList
             {
                 if (txtResName.ContainsFocus)
                 {
+                    if (loadDataWorker.IsBusy) return;
                     dataTable.Clear();
                     lblNoRess.Visible = false;
                     pForm.labelResCount.Visible = true;
@@ -470,6 +482,7 @@ namespace banbantong.resList
 
         private void txtResName_ButtonClearClick(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            if (loadDataWorker.IsBusy) return;
             dataTable.Clear();
             lblNoRess.Visible = false;
             pForm.labelResCount.Visible = true;
@@ -535,9 +548,10 @@ namespace banbantong.resList
             {
                 resList = (JArray)ob["Result"];
                 //封装数据
+                DataTable loadedTable = dataTable.Clone();
                 foreach (JObject courseItem in resList)
                 {
-                    DataRow dataRow = dataTable.NewRow();
+                    DataRow dataRow = loadedTable.NewRow();
                     dataRow["resName"] = courseItem["ResName"].ToString();
                     dataRow["resId"] = courseItem["ResId"].ToString();
                     //资源类型
@@ -568,8 +582,9 @@ namespace banbantong.resList
                     dataRow["iconUrl"] = courseItem["IconUrl"].ToString();
                     dataRow["fileUrl"] = courseItem["FileUrl"].ToString();
                     dataRow["resAuthor"] = "";
-                    dataTable.Rows.Add(dataRow);                    
+                    loadedTable.Rows.Add(dataRow);
                 }
+                e.Result = loadedTable;
                 loadDataWorker.ReportProgress(100, "");
             }
         }
@@ -581,6 +596,14 @@ namespace banbantong.resList
 
         private void loadDataWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            DataTable loadedTable = (e.Error == null && !e.Cancelled) ? e.Result as DataTable : null;
+            if (loadedTable != null)
+            {
+                foreach (DataRow row in loadedTable.Rows)
+                {
+                    dataTable.ImportRow(row);
+                }
+            }
             //垂直滚动条
             if (dataGridView1.RowCount <= 13)
             {
@@ -627,6 +650,7 @@ namespace banbantong.resList
             else
             {
                 txtResName.ButtonClear.Visible = false;
+                if (loadDataWorker.IsBusy) return;
                 dataTable.Clear();
                 lblNoRess.Visible = false;
                 pForm.labelResCount.Visible = true;
@@ -639,7 +663,7 @@ namespace banbantong.resList
         private void dataGridView1_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             int clickColumn = e.ColumnIndex;
-            if ((clickColumn == 3 || clickColumn == 2) && e.RowIndex != -1)
+            if ((clickColumn == 11 || clickColumn == 10) && e.RowIndex != -1)
             {
                 dataGridView1.Cursor = Cursors.Hand;
             }
@@ -692,7 +716,7 @@ namespace banbantong.resList
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             //本地打开资源
-            if (e.ColumnIndex != 2 && e.ColumnIndex != 3 && e.RowIndex != -1)
+            if (e.ColumnIndex != 10 && e.ColumnIndex != 11 && e.RowIndex != -1)
             {
                 try
                 {
