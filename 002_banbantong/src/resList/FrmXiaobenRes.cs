@@ -80,6 +80,7 @@ namespace banbantong.resList
             try
             {
 
+                FileStream so = null;
                 try
                 {
                     Uri uri = new Uri(dic["DownloadUrl"].ToString());
@@ -89,7 +90,7 @@ namespace banbantong.resList
                     Myrq.ContentType = "application/x-www-form-urlencoded";
                     HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
                     Stream st = myrp.GetResponseStream();
-                    FileStream so = new FileStream(dic["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
+                    so = new FileStream(dic["LocalPath"].ToString(), FileMode.Create, FileAccess.Write);
                     long totalDownloadedByte = myrp.ContentLength;
                     int by = 0;
                     double osize = 0;
@@ -137,6 +138,11 @@ namespace banbantong.resList
                 }
                 catch (Exception err)
                 {
+                    if (so != null)
+                    {
+                        so.Close();
+                        try { File.Delete(dic["LocalPath"].ToString()); } catch (Exception) { }
+                    }
                     LogText logText = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     logText.LogWriter(err.Message + "\r\n" + err.StackTrace, true);
                     resInfo.IsDownload = false;
@@ -248,7 +254,7 @@ namespace banbantong.resList
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             int colIndex = e.ColumnIndex;
-            if (colIndex == 2 && e.RowIndex != -1)//本地打开
+            if (colIndex == 10 && e.RowIndex != -1)//本地打开
             {
                 try
                 {
@@ -300,7 +306,7 @@ namespace banbantong.resList
 
                 }
             }
-            if (colIndex == 3 && e.RowIndex != -1)//加入我的资源
+            if (colIndex == 11 && e.RowIndex != -1)//加入我的资源
             {
                 string resId = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["ResId"].Value.ToString();
                 string fileClass = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["resClass"].Value.ToString();
@@ -528,7 +534,7 @@ namespace banbantong.resList
                     dr["iconUrl"] = tt["IconUrl"].ToString();
                     dr["fileUrl"] = tt["FileUrl"].ToString();
                     dr["resAuthor"] = "";
-                    dataTable.Rows.Add(dr);
+                    this.Invoke((MethodInvoker)delegate { dataTable.Rows.Add(dr); });
                 }
             }
             
@@ -648,7 +654,7 @@ namespace banbantong.resList
         private void dataGridView1_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             int colIndex = e.ColumnIndex;
-            if ((colIndex == 3 || colIndex == 2) && e.RowIndex != -1)
+            if ((colIndex == 11 || colIndex == 10) && e.RowIndex != -1)
             {
                 dataGridView1.Cursor = Cursors.Hand;
             }else
@@ -664,7 +670,7 @@ namespace banbantong.resList
         /// <param name="e"></param>
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if ((e.ColumnIndex == 2 || e.ColumnIndex == 3)==false && e.RowIndex != -1)//本地打开
+            if ((e.ColumnIndex == 10 || e.ColumnIndex == 11)==false && e.RowIndex != -1)//本地打开
             {
                 try
                 {
