@@ -546,7 +546,7 @@ namespace banbantong.tool
             // page 1 or the last page.
             if (curNo > 5 && this.pageSize > 10 && curNo<(this.pageSize-3) && this.pageSize>10)
             {
-                this.flowLayoutPanel1.Controls.Clear();
+                this.ClearButtons();
                 DevComponents.DotNetBar.LabelX label = new DevComponents.DotNetBar.LabelX();
                 label.Size = new System.Drawing.Size(24, 24);
                 label.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Right)));
@@ -679,7 +679,7 @@ namespace banbantong.tool
                 // pages, an ellipsis, then page 1. With 20 pages the row reads 1 … 13 14 15 16 17
                 // 18 19 20. Because pageSize is at least 11 here, pageSize - 7 is at least 4, so
                 // page 1 is never repeated.
-                this.flowLayoutPanel1.Controls.Clear();
+                this.ClearButtons();
                 int pageM = this.pageSize - 7;
                 int pageN = this.pageSize;
                 for (int i = pageN; i >= pageM; i--)
@@ -766,7 +766,7 @@ namespace banbantong.tool
                 // Start layout, for curNo of 5 or less, including 0 or negative values: pages 1 to
                 // 8, an ellipsis, then the last page. This is the same row the pageSize setter
                 // builds. With 20 pages it reads 1 2 3 4 5 6 7 8 … 20.
-                this.flowLayoutPanel1.Controls.Clear();
+                this.ClearButtons();
                 DevComponents.DotNetBar.LabelX label = new DevComponents.DotNetBar.LabelX();
                 label.Size = new System.Drawing.Size(24, 24);
                 label.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Right)));
@@ -846,6 +846,24 @@ namespace banbantong.tool
                     label.Click += new EventHandler(label_Click);
                     this.flowLayoutPanel1.Controls.Add(label);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Removes every control from the numbered row and disposes it, together with the font
+        /// created for each ellipsis label.
+        /// </summary>
+        private void ClearButtons()
+        {
+            Control[] old = new Control[this.flowLayoutPanel1.Controls.Count];
+            this.flowLayoutPanel1.Controls.CopyTo(old, 0);
+            this.flowLayoutPanel1.Controls.Clear();
+            foreach (Control item in old)
+            {
+                Font font = (item.GetType() == typeof(Label) && item.Name == "lblTmp") ? item.Font : null;
+                item.Dispose();
+                if (font != null)
+                    font.Dispose();
             }
         }
 
