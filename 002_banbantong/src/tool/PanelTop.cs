@@ -376,7 +376,7 @@ namespace banbantong.tool
         private void label_MouseEnter(object sender, EventArgs e)
         {
             Label lbl = sender as Label;
-            if (!resClass.Equals(lbl.Tag.ToString()))
+            if (!lbl.Tag.ToString().Equals(resClass))
             {
                 lbl.BackColor = Color.FromArgb(79, 187, 255);
             }
@@ -389,7 +389,7 @@ namespace banbantong.tool
         private void label_MouseLeave(object sender, EventArgs e)
         {
             Label lbl = sender as Label;
-            if (!resClass.Equals(lbl.Tag.ToString()))
+            if (!lbl.Tag.ToString().Equals(resClass))
             {
                 lbl.BackColor = Color.Transparent;
             }
