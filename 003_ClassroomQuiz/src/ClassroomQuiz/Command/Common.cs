@@ -341,7 +341,10 @@ namespace ClassroomQuiz.Command
                     {
                         // Sends this class's StudentList, not examModel.StudentList, so the
                         // per-student values to upload must already be set on those entries.
-                        Submit_QuizDetail(StudentList);
+                        if (!Submit_QuizDetail(StudentList))
+                        {
+                            return false;
+                        }
                     }
                 }
             }
@@ -360,6 +363,7 @@ namespace ClassroomQuiz.Command
         /// <returns></returns>
         public static bool Submit_QuizDetail(List<StudentModel> detailList)
         {
+            bool allOk = true;
             try
             {
                 foreach (StudentModel detailItem in detailList)
@@ -379,6 +383,8 @@ namespace ClassroomQuiz.Command
                     {
                         LogText log = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                         log.ErrWriter("提交答题结果失败：服务器网络不通");
+                        allOk = false;
+                        continue;
                     }
                     Object jsonData = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
                     JObject resultObject = JObject.Parse(result);
@@ -388,6 +394,7 @@ namespace ClassroomQuiz.Command
                         LogText log = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                         // A rejection without "msg" throws here, which stops the remaining rows.
                         log.ErrWriter("提交" + detailItem.studentName + "的答题结果失败：" + resultObject["msg"].ToString());
+                        allOk = false;
                     }
                 }
             }
@@ -397,7 +404,7 @@ namespace ClassroomQuiz.Command
                 log.ErrWriter(ex);
                 return false;
             }
-            return true;
+            return allOk;
         }
 
         /// <summary>
