@@ -288,6 +288,13 @@ namespace ClassroomQuiz
                         devConn = true;
                         if (devConn)
                         {
+                            int ass;
+                            if (!int.TryParse(txtLongTime.Text.ToString(), out ass))
+                            {
+                                MsgBoxEx msgboxexTime = new MsgBoxEx(2,"请输入正确的答题时长!");
+                                msgboxexTime.Show();
+                                return;
+                            }
 
                             CommonClass.StudentList = CommonClass.Get_Student(examModel.classId);
                             CommonClass.QuizStudent.Clear();
@@ -305,11 +312,10 @@ namespace ClassroomQuiz
                             timer.Interval = new TimeSpan(0, 0, 0, 1, 0);
                             timer.Tick += new EventHandler(timer_Tick);
                             int apm = Convert.ToInt32("0");
-                            int ass = Convert.ToInt32(txtLongTime.Text.ToString());
                             int asss = Convert.ToInt32("0");
                             // The duration is converted to seconds. Example: "2" minutes gives
-                            // 0*3600 + 2*60 + 0 = 120. Non-numeric text in txtLongTime throws
-                            // FormatException here, after the worker has already started.
+                            // 0*3600 + 2*60 + 0 = 120. Non-numeric text in txtLongTime is rejected
+                            // before the worker starts.
                             processCount = new ProcessCount((apm * 3600) + (ass * 60) + asss);
                             CountDown += new QuizWindow.CountDownHandler(processCount.ProcessCountDown);
                             timer.Start();
