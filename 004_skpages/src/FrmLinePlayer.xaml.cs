@@ -276,6 +276,7 @@ namespace skpages
                         break;
                     }
                 }
+                this.bbtStart.IsEnabled = true;
             }
         }
 
@@ -283,6 +284,7 @@ namespace skpages
         private bool StartRssTask_2()
         {
             bool bolReturn = true;
+            bool bolRegistered = false;
 
             try
             {
@@ -307,6 +309,7 @@ namespace skpages
                         string sr = Send_Data("start");
                         if (sr == "")
                         {
+                            bolRegistered = true;
                             this.Dispatcher.Invoke((Action)(() =>
                                                                           {
                                                                           QRCodeEncoder qrcodeEncoder = new QRCodeEncoder();
@@ -385,6 +388,14 @@ namespace skpages
                 // Any exception counts as a failed start, and the caller then re-enables the
                 // button.
                 bolReturn = false;
+                if (bolRegistered)
+                {
+                    recordStop_2();
+                }
+                this.Dispatcher.Invoke((Action)(() =>
+                {
+                    this.lblMessage.Content = "启动异常，请重试";
+                }));
             }
             return bolReturn;
         }
