@@ -41,6 +41,7 @@ namespace skpages
             time++;
             if (time >= times)
             {
+                timer.Stop();
                 this.Close();
             }
         }
