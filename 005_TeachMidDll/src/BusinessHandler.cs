@@ -210,7 +210,7 @@ namespace TeachMidDll
                     Parameters.GlobalOrderNum = 0;
                 }
                 result.OrderNum = Parameters.GlobalOrderNum.ToString().PadLeft(4, '0');
-                // The order number is consumed even when the card below ends the loop unsent.
+                // The order number is consumed even when the card below is skipped unsent.
                 System.Threading.Interlocked.Increment(ref Parameters.GlobalOrderNum);
                 msg.Append(result.OrderNum);
                 msg.Append(result.Vsn);
@@ -236,9 +236,9 @@ namespace TeachMidDll
                 }
                 else
                 {
-                    // An unknown card type, or a key card while IsRunTeach is not "1", stops the
-                    // whole loop, so later cards in the same reply are dropped.
-                    break;
+                    // An unknown card type, or a key card while IsRunTeach is not "1", is skipped;
+                    // later cards in the same reply are still processed.
+                    continue;
                 }
 
                 var bytes = System.Text.Encoding.ASCII.GetBytes(msg.ToString());
