@@ -94,7 +94,7 @@ namespace TeachMidDll
                 {
                     m_log.Info("[Socket client disconnected] " + Environment.NewLine);
                     HtSocket.Instance.Remove(clientSocket.RemoteEndPoint.ToString());
-                    return;
+                    break;
                 }
                 // Only the bytes actually read are decoded, so old buffer contents never leak into
                 // the message.
@@ -107,6 +107,7 @@ namespace TeachMidDll
                     ReceiveEvent(this, e);
                 }
             }
+            clientSocket.Close();
         }
 
     }
