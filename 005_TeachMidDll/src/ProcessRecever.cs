@@ -18,9 +18,8 @@ namespace TeachMidDll
                 var rawData = ReceverDataQueue.Instance.Remove();
                 if (string.IsNullOrEmpty(rawData))
                 {
-                    // The loop ends as soon as the queue is empty rather than waiting for more
-                    // data.
-                    return;
+                    // The queue is empty for now; keep waiting for more data.
+                    continue;
                 }
                 var result = transfer.ZK2NL(rawData);
                 foreach (System.Collections.DictionaryEntry de in HtSocket.Instance.htClient)
@@ -32,8 +31,8 @@ namespace TeachMidDll
         }
 
         /// <summary>
-        /// Sends one message to all clients; the first failing socket aborts the rest, and the
-        /// error is swallowed.
+        /// Sends one message to all clients; a failing socket is logged and the rest still
+        /// receive the message.
         /// </summary>
         public static void Send(string msg)
         {
@@ -41,9 +40,16 @@ namespace TeachMidDll
             {
                 foreach (System.Collections.DictionaryEntry de in HtSocket.Instance.htClient)
                 {
-                    SocketToken token = HtSocket.Instance.GetItem(de.Key.ToString());
-                    token.ClientSocket.Send(ASCIIEncoding.ASCII.GetBytes(msg));
-                    Common.WriteLog("[Socket Send]:" + msg);
+                    try
+                    {
+                        SocketToken token = HtSocket.Instance.GetItem(de.Key.ToString());
+                        token.ClientSocket.Send(ASCIIEncoding.ASCII.GetBytes(msg));
+                        Common.WriteLog("[Socket Send]:" + msg);
+                    }
+                    catch (Exception ex)
+                    {
+                        Common.WriteLog("[Socket Send Error]:" + ex.Message);
+                    }
                 }
             }
             catch (Exception)
