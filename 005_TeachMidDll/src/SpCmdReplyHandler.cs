@@ -240,8 +240,9 @@ namespace TeachMidDll
                     spr.Status = item[4];
                     spr.Index = item.Skip(5).Take(2).ToArray();
                     Array.Reverse(spr.Index);
-                    // Unlike Index, Num is left in wire order here.
+                    // Like Index, Num is reversed to high byte first.
                     spr.Num = item.Skip(7).Take(2).ToArray();
+                    Array.Reverse(spr.Num);
                     spr.Check = item[item.Length - 1];
 
                     return spr;
@@ -352,6 +353,10 @@ namespace TeachMidDll
         public static SpReply AnalyseCmdReply(byte[] item)
         {
             // An unknown command code returns null, so callers must check the result.
+            if (item.Length < 4)
+            {
+                return null;
+            }
             byte cmd = item[3];
             SpReply spr = null;
             switch (cmd)
