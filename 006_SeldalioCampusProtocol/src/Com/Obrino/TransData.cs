@@ -26,12 +26,14 @@ namespace Seldalio.Campus.Protocol.Com.Obrino
             while (head != "0B")
             {
                 str = str.Substring(2);
-                head = str.Substring(0, 2);
                 if (str.Length < 2)
                 {
-                    break;
+                    return null;
                 }
+                head = str.Substring(0, 2);
             }
+
+            if (str.Length < 6) return null;
 
             stuLsData.Head = head;
 
