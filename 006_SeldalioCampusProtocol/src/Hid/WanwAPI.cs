@@ -67,17 +67,19 @@ namespace Seldalio.Campus.Protocol.Hid
             // GetNumDevices function, which will return the number of devices with matching VID and PID
             if (SLABHIDTOUART.HidUart_GetNumDevices(ref numDevices, VID, PID) == HID_UART_SUCCESS)
             {
-                // Only the first device whose serial can be read is opened.
+                // Devices whose serial can be read are opened in turn; the first that opens is used.
                 for (uint i = 0; i < numDevices; i++)
                 {
                     // the serial number is used to distinguish among multiple PCA0006 devices that could get attached to one host. 
                     if (SLABHIDTOUART.HidUart_GetString(i, VID, PID, str, HID_UART_GET_SERIAL_STR) == HID_UART_SUCCESS)
                     {
-                        // The open status is kept but not checked, so the serial is returned even
-                        // if the open failed.
+                        // The serial is returned only if the open succeeded.
                         open_retval = SLABHIDTOUART.HidUart_Open(ref HidDevice,i, VID, PID);
-                        DeviceSerial = str.ToString();
-                        return DeviceSerial;
+                        if (open_retval == HID_UART_SUCCESS)
+                        {
+                            DeviceSerial = str.ToString();
+                            return DeviceSerial;
+                        }
                     }
                 }
             }
