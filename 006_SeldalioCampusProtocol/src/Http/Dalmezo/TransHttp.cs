@@ -67,9 +67,8 @@ namespace Seldalio.Campus.Protocol.Http.Dalmezo
                 }
                 else
                 {
-                    // Searches strReceived but slices stringrev, so the offset only lines up when
-                    // the first "POST " was at position 0.
-                    int nextPos = strReceived.IndexOf("POST ", 5);
+                    // Searches and slices stringrev, so the offset lines up with the trimmed text.
+                    int nextPos = stringrev.IndexOf("POST ", 5);
                     if (nextPos > 0)
                         stringrev = stringrev.Substring(nextPos);
                     endString = stringrev;
