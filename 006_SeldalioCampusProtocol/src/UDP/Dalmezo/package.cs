@@ -163,10 +163,11 @@ namespace Seldalio.Campus.Protocol.UDP.Dalmezo
                             t = System.Text.Encoding.Default.GetByteCount(gatherii);
 
                             w = t - s;// 中文字符个数
-                            // len is reduced cumulatively, so one wide item shortens the width of
-                            // every later item too.
+                            // len is reduced for each wide item and restored afterwards, so later
+                            // items keep the full width.
                             if (w > 0) len -= w;
                             str += zi.Substring(0, len);
+                            if (w > 0) len += w;
                         }
                     }
                     else if (type == eType.Gather_S)
@@ -185,6 +186,7 @@ namespace Seldalio.Campus.Protocol.UDP.Dalmezo
                             w = t - s;// 中文字符个数
                             if (w > 0) len -= w;
                             gatherall[k] = zi.Substring(0, len);
+                            if (w > 0) len += w;
  
                         }
                         gatherAll.Add(gatherall);
@@ -303,7 +305,8 @@ namespace Seldalio.Campus.Protocol.UDP.Dalmezo
             }
 
 
-            ilen = receivemsg.Length;
+            byte[] msgBytes = System.Text.Encoding.Default.GetBytes(receivemsg);
+            ilen = msgBytes.Length;
 
             //判断是否小于报文长度字节
             if (allLen > ilen || allLen < Head.Length.Len + Head.Func_no.Len + Head.Seq_no.Len)
@@ -313,10 +316,10 @@ namespace Seldalio.Campus.Protocol.UDP.Dalmezo
             else
             {
                 //截取剩余的字符串
-                 leftmsg = receivemsg.Substring(allLen);   
+                 leftmsg = System.Text.Encoding.Default.GetString(msgBytes, allLen, ilen - allLen);   
 
                  //截取当前字符串
-                 receivemsg = receivemsg.Substring(0, allLen);
+                 receivemsg = System.Text.Encoding.Default.GetString(msgBytes, 0, allLen);
 
                  
 
