@@ -35,13 +35,13 @@ namespace Seldalio.Campus.Protocol.Wes.Alsazo
                         cresult.ResultCode = int.Parse(pc.GetValue(result,null).ToString());
                         break;
                     case "ResultMsg":
-                        cresult.ResultMsg = pc.GetValue(result, null).ToString();
+                        cresult.ResultMsg = Convert.ToString(pc.GetValue(result, null));
                         break;
                     case "TransactionID":
-                        cresult.TransactionID = pc.GetValue(result, null).ToString();
+                        cresult.TransactionID = Convert.ToString(pc.GetValue(result, null));
                         break;
                     case "TimeStamp":
-                        cresult.TimeStamp = pc.GetValue(result, null).ToString();
+                        cresult.TimeStamp = Convert.ToString(pc.GetValue(result, null));
                         break;
                     default:
                         break;                     
