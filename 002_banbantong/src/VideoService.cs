@@ -602,8 +602,8 @@ namespace banbantong
          
             try
             {
-                json.Add("StreamingNo", System.DateTime.Now.ToString("yyyyMMddhhmmss"));
-                json.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+                json.Add("StreamingNo", System.DateTime.Now.ToString("yyyyMMddHHmmss"));
+                json.Add("TimeStamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 json.Add("Operation", "1");
                 json.Add("ResId", UgID);
                 json.Add("ResName", FileName);
