@@ -38,6 +38,17 @@ namespace banbantong.Tests
             Assert.Equal(DialogResult.OK, kcsz.DialogResult);
             Assert.Equal(new[] { "G04C02V011", "G10C02V021" }, LoginInfo.eduConfList.Select(c => (string)c["volumeId"]));
 
+            // A second volume, with a later lesson reached, stays as it is when the settings are
+            // opened again and confirmed.
+            FrmKcsz second = Reopen();
+            All(second).OfType<VersionRow>().First(v => v.versionName == "人教版").SelectedValue = "G04C02V012";
+            Ui.Call(second, "btnOk_Click", second, EventArgs.Empty);
+            new ServerHelper().PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_SAVE_COURSE_URL,
+                new Json { { "Params", new Json { { "userAccount", "teacher2" }, { "volumeId", "G04C02V012" }, { "articleId", "G04C02V012U1L2" }, { "articleName", "第二课" } } } });
+            FrmKcsz third = Reopen();
+            Ui.Call(third, "btnOk_Click", third, EventArgs.Empty);
+            Assert.Equal("G04C02V012U1L2", (string)LoginInfo.eduConfList.First(c => (string)c["volumeId"] == "G04C02V012")["articleId"]);
+
             FrmKcsz clearing = new FrmKcsz { pForm = new FrmLessonSelect() };
             clearing.Show();
             Ui.Pump(1500);
@@ -45,6 +56,16 @@ namespace banbantong.Tests
             Ui.Call(clearing, "delCourse1_Click", clearing, EventArgs.Empty);
             Assert.Empty(LoginInfo.eduConfList);
             Ui.CloseAll();
+        }
+
+        private static FrmKcsz Reopen()
+        {
+            FrmKcsz kcsz = new FrmKcsz { pForm = new FrmLessonSelect() };
+            kcsz.Show();
+            Ui.Pump(1500);
+            Ui.Call(kcsz, "course_Click", All(kcsz).OfType<Label>().First(l => l.Text == "数学"), EventArgs.Empty);
+            Ui.Pump(1500);
+            return kcsz;
         }
     }
 }
