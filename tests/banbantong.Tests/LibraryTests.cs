@@ -17,11 +17,19 @@ namespace banbantong.Tests
     [Collection("serial")]
     public class LibraryTests
     {
-        /// <summary>An A1 reply from receiver 0xFF with one press: card 291, question 5, single choice B.</summary>
-        internal static byte[] AnswerFrame()
+        /// <summary>
+        /// An A1 reply from receiver 0xFF with one press: card 291, question 5, single choice B;
+        /// before it, a record of the same card for each command byte given.
+        /// </summary>
+        internal static byte[] AnswerFrame(params byte[] commandsBefore)
         {
-            var frame = new List<byte> { 0x0B, 0xFF, 4 + 16, 0xA1, 0x00, 1,
-                0x23, 0x01, 0x00, 0x00, 0x64, 0, 0, 0, 0x00, 0x01, 0x00, 0x05, 0x00, 0x02, 0x40, 0x50 };
+            byte[] press = { 0x23, 0x01, 0x00, 0x00, 0x64, 0, 0, 0, 0x00, 0x01, 0x00, 0x05, 0x00, 0x02, 0x40, 0x50 };
+            var frame = new List<byte> { 0x0B, 0xFF, (byte)(4 + 16 * (commandsBefore.Length + 1)), 0xA1, 0x00, (byte)(commandsBefore.Length + 1) };
+            foreach (byte command in commandsBefore)
+            {
+                frame.AddRange(press.Take(8).Concat(new[] { command }).Concat(press.Skip(9)));
+            }
+            frame.AddRange(press);
             int sum = frame.Sum(b => (int)b);
             frame.Add((byte)((0x100 - sum % 256) % 256));
             return frame.ToArray();
@@ -73,6 +81,12 @@ namespace banbantong.Tests
                 Assert.Equal(Convert.ToString(Crc16.CRC16(body, body.Length), 16).ToUpper().PadLeft(4, '0'), line.Substring(line.Length - 4));
                 // CRC-16/MODBUS's check value.
                 Assert.Equal(0x4B37, (ushort)Crc16.CRC16(Encoding.ASCII.GetBytes("123456789"), 9));
+
+                // A record of no known card type (command 11xxxxxx) before the press does not
+                // hold the press back.
+                BusinessHandler.Instance_ReceiveEvent(null, new ReceiveFromComEventArgs { RecStrByte = AnswerFrame(0xC0) });
+                line = Encoding.ASCII.GetString(buf, 0, client.GetStream().Read(buf, 0, buf.Length));
+                Assert.Contains("00000041  005", line);
             }
         }
 
@@ -123,6 +137,10 @@ namespace banbantong.Tests
             Assert.Equal("00000123", stu.CardCode);
             Assert.Equal(new[] { "A", "B", "AC" }, stu.Datas.Take(3).Select(d => d.Ans));
             Assert.Equal("XX", frame);
+
+            // Line noise without a frame head is dropped, waiting for more.
+            string noise = "FFFFFFFFFFFFFF";
+            Assert.Null(TransData.Trans(ref noise));
         }
 
         [Fact]
