@@ -23,17 +23,17 @@ namespace banbantong
             Json1.Add("StreamingNo", System.DateTime.Now.ToString("yyyyMMddhhmmss"));
             Json1.Add("TimeStamp", System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
             banbantong.Json Json2 = new banbantong.Json();
-            string versionId = ((object)LoginInfo.CourseInfo["versionId"]).ToString();
-            Json2.Add("versionId", ((object)LoginInfo.CourseInfo["versionId"]).ToString());
-            Json2.Add("gradeId", ((object)LoginInfo.CourseInfo["gradeId"]).ToString());
-            Json2.Add("courseId", ((object)LoginInfo.CourseInfo["courseId"]).ToString());
+            string versionId = LoginInfo.CourseInfo["versionId"].ToString();
+            Json2.Add("versionId", LoginInfo.CourseInfo["versionId"].ToString());
+            Json2.Add("gradeId", LoginInfo.CourseInfo["gradeId"].ToString());
+            Json2.Add("courseId", LoginInfo.CourseInfo["courseId"].ToString());
 
             // Json2 is reused for every request below: only resourceType is changed between calls,
             // so every other field here is sent with all of them.
             Json2.Add("courseListId", courseListId);
             Json2.Add("resourceType", "2");
 
-            Json2.Add("userAccount", ((object)LoginInfo.userInfo["userAccount"]).ToString());
+            Json2.Add("userAccount", LoginInfo.userInfo["userAccount"].ToString());
             Json2.Add("custId", LoginInfo.schoolId);
             Json2.Add("provinceCode", LoginInfo.provinceCode);
             Json2.Add("limit", 1000);
@@ -60,13 +60,13 @@ namespace banbantong
             }
             object deserialized = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status = ((object)jObject["Status"]).ToString();
+            string status = jObject["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray = new Newtonsoft.Json.Linq.JArray();
             // Any Status other than "0" leaves MyJaList empty apart from the marker below.
             this.MyJaList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status.Trim()))
             {
-                this.MyJaList = (Newtonsoft.Json.Linq.JArray)(object)jObject["Result"];
+                this.MyJaList = (Newtonsoft.Json.Linq.JArray)jObject["Result"];
             }
             // A marker row with every field empty and only RESOURCETYPE set. It is always put at
             // index 0, so it appears before this type's server items once the lists are merged.
@@ -95,16 +95,16 @@ namespace banbantong
             }
             object deserialized2 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject2 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status2 = ((object)jObject2["Status"]).ToString();
+            string status2 = jObject2["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray2 = new Newtonsoft.Json.Linq.JArray();
             this.MyKjList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status2.Trim()))
             {
-                this.MyKjList = (Newtonsoft.Json.Linq.JArray)(object)jObject2["Result"];
+                this.MyKjList = (Newtonsoft.Json.Linq.JArray)jObject2["Result"];
             }
             // This step needs a node selected in tvUnits. Its Tag and the user id pick the list,
             // which can come back null; the merge below skips a null list.
-            this.MyTestList = banbantong.kthd.KthdPublic.getTestList(this.tvUnits.SelectedNode.Tag.ToString(), ((object)LoginInfo.userInfo["userId"]).ToString());
+            this.MyTestList = banbantong.kthd.KthdPublic.getTestList(this.tvUnits.SelectedNode.Tag.ToString(), LoginInfo.userInfo["userId"].ToString());
             Json2["resourceType"] = "3";
             requestJson = Json1.Value;
             PostData = serverHelper.PostData(banbantong.ServerConfig.SERVER_BASE_URL + banbantong.ServerConfig.SERVER_GET_MY_RES_URL, Json1);
@@ -118,12 +118,12 @@ namespace banbantong
             }
             object deserialized3 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject3 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status3 = ((object)jObject3["Status"]).ToString();
+            string status3 = jObject3["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray3 = new Newtonsoft.Json.Linq.JArray();
             this.MyXtList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status3.Trim()))
             {
-                this.MyXtList = (Newtonsoft.Json.Linq.JArray)(object)jObject3["Result"];
+                this.MyXtList = (Newtonsoft.Json.Linq.JArray)jObject3["Result"];
             }
             Json2["resourceType"] = "18";
             // ResId is added only here and is never removed, so the requests for types 18, 4, 12
@@ -141,12 +141,12 @@ namespace banbantong
             }
             object deserialized4 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject4 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status4 = ((object)jObject4["Status"]).ToString();
+            string status4 = jObject4["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray4 = new Newtonsoft.Json.Linq.JArray();
             this.MyDzkbList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status4.Trim()))
             {
-                this.MyDzkbList = (Newtonsoft.Json.Linq.JArray)(object)jObject4["Result"];
+                this.MyDzkbList = (Newtonsoft.Json.Linq.JArray)jObject4["Result"];
             }
             content = new Newtonsoft.Json.Linq.JProperty[]
 			{
@@ -174,12 +174,12 @@ namespace banbantong
             }
             object deserialized5 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject5 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status5 = ((object)jObject5["Status"]).ToString();
+            string status5 = jObject5["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray5 = new Newtonsoft.Json.Linq.JArray();
             this.MyTzList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status5.Trim()))
             {
-                this.MyTzList = (Newtonsoft.Json.Linq.JArray)(object)jObject5["Result"];
+                this.MyTzList = (Newtonsoft.Json.Linq.JArray)jObject5["Result"];
             }
             Json2["resourceType"] = "12";
             requestJson = Json1.Value;
@@ -194,18 +194,18 @@ namespace banbantong
             }
             object deserialized6 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject6 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status6 = ((object)jObject6["Status"]).ToString();
+            string status6 = jObject6["Status"].ToString();
             Newtonsoft.Json.Linq.JArray result = new Newtonsoft.Json.Linq.JArray();
             this.MyDxaList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status6.Trim()))
             {
-                result = (Newtonsoft.Json.Linq.JArray)(object)jObject6["Result"];
+                result = (Newtonsoft.Json.Linq.JArray)jObject6["Result"];
                 // Unlike the other types, the "DXA" marker is added only when the server returned
                 // at least one item. With an empty result, MyDxaList stays empty and gets no
                 // marker.
-                if (((Newtonsoft.Json.Linq.JContainer)result).Count > 0)
+                if (result.Count > 0)
                 {
-                    this.MyDxaList = (Newtonsoft.Json.Linq.JArray)(object)jObject6["Result"];
+                    this.MyDxaList = (Newtonsoft.Json.Linq.JArray)jObject6["Result"];
                     content = new Newtonsoft.Json.Linq.JProperty[]
 					{
 						new Newtonsoft.Json.Linq.JProperty("ResId", ""),
@@ -234,12 +234,12 @@ namespace banbantong
             }
             object deserialized7 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject7 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
-            string status7 = ((object)jObject7["Status"]).ToString();
+            string status7 = jObject7["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray7 = new Newtonsoft.Json.Linq.JArray();
             this.MyLpList = new Newtonsoft.Json.Linq.JArray();
             if ("0".Equals(status7.Trim()))
             {
-                this.MyLpList = (Newtonsoft.Json.Linq.JArray)(object)jObject7["Result"];
+                this.MyLpList = (Newtonsoft.Json.Linq.JArray)jObject7["Result"];
             }
             // The "LP" marker is always inserted, even when the request for type 9 failed its
             // status check.
@@ -271,48 +271,48 @@ namespace banbantong
             // it held before the call too.
             foreach (Newtonsoft.Json.Linq.JToken current2 in this.MyDzkbList)
             {
-                Newtonsoft.Json.Linq.JObject item4 = (Newtonsoft.Json.Linq.JObject)(object)current2;
+                Newtonsoft.Json.Linq.JObject item4 = (Newtonsoft.Json.Linq.JObject)current2;
                 this.lessonList.Add(item4);
             }
             foreach (Newtonsoft.Json.Linq.JToken current3 in this.MyJaList)
             {
-                Newtonsoft.Json.Linq.JObject item5 = (Newtonsoft.Json.Linq.JObject)(object)current3;
+                Newtonsoft.Json.Linq.JObject item5 = (Newtonsoft.Json.Linq.JObject)current3;
                 this.lessonList.Add(item5);
             }
             foreach (Newtonsoft.Json.Linq.JToken current4 in this.MyKjList)
             {
-                Newtonsoft.Json.Linq.JObject item6 = (Newtonsoft.Json.Linq.JObject)(object)current4;
+                Newtonsoft.Json.Linq.JObject item6 = (Newtonsoft.Json.Linq.JObject)current4;
                 this.lessonList.Add(item6);
             }
             foreach (Newtonsoft.Json.Linq.JToken current5 in this.MyXtList)
             {
-                Newtonsoft.Json.Linq.JObject item7 = (Newtonsoft.Json.Linq.JObject)(object)current5;
+                Newtonsoft.Json.Linq.JObject item7 = (Newtonsoft.Json.Linq.JObject)current5;
                 this.lessonList.Add(item7);
             }
             foreach (Newtonsoft.Json.Linq.JToken current6 in this.MyTzList)
             {
-                Newtonsoft.Json.Linq.JObject item8 = (Newtonsoft.Json.Linq.JObject)(object)current6;
+                Newtonsoft.Json.Linq.JObject item8 = (Newtonsoft.Json.Linq.JObject)current6;
                 this.lessonList.Add(item8);
             }
             if (this.MyTestList != null)
             {
                 foreach (Newtonsoft.Json.Linq.JToken current7 in this.MyTestList)
                 {
-                    Newtonsoft.Json.Linq.JObject item9 = (Newtonsoft.Json.Linq.JObject)(object)current7;
+                    Newtonsoft.Json.Linq.JObject item9 = (Newtonsoft.Json.Linq.JObject)current7;
                     this.lessonList.Add(item9);
                 }
             }
             foreach (Newtonsoft.Json.Linq.JToken current8 in this.MyDxaList)
             {
-                Newtonsoft.Json.Linq.JObject item10 = (Newtonsoft.Json.Linq.JObject)(object)current8;
+                Newtonsoft.Json.Linq.JObject item10 = (Newtonsoft.Json.Linq.JObject)current8;
                 this.lessonList.Add(item10);
             }
             foreach (Newtonsoft.Json.Linq.JToken current9 in this.MyLpList)
             {
-                Newtonsoft.Json.Linq.JObject item11 = (Newtonsoft.Json.Linq.JObject)(object)current9;
+                Newtonsoft.Json.Linq.JObject item11 = (Newtonsoft.Json.Linq.JObject)current9;
                 this.lessonList.Add(item11);
             }
-            this.lessonTotal = ((Newtonsoft.Json.Linq.JContainer)this.lessonList).Count;
+            this.lessonTotal = this.lessonList.Count;
         }
         /// <summary>
         /// Builds rows for recordings on disk that are listed for courseId (the caller passes
@@ -324,7 +324,7 @@ namespace banbantong
             // The table is set up before it is queried.
             banbantong.DAL.FlvResDAL.InitTable();
             string systemParam = System.DateTime.Now.ToString("yyyy-MM-dd");
-            System.Collections.Generic.List<banbantong.DAL.FlvRes> localList = banbantong.DAL.FlvResDAL.getLocalList(courseId, ((object)LoginInfo.userInfo["userAccount"]).ToString(), systemParam);
+            System.Collections.Generic.List<banbantong.DAL.FlvRes> localList = banbantong.DAL.FlvResDAL.getLocalList(courseId, LoginInfo.userInfo["userAccount"].ToString(), systemParam);
             Newtonsoft.Json.Linq.JArray jArray = new Newtonsoft.Json.Linq.JArray();
             foreach (banbantong.DAL.FlvRes current in localList)
             {
@@ -656,7 +656,7 @@ namespace banbantong
         private void InitXiaoBen_Icon(int pageno)
         {
             this.panelIconList.Controls.Clear();
-            this.Icon_Total = ((Newtonsoft.Json.Linq.JContainer)this.Icon_LessonList).Count;
+            this.Icon_Total = this.Icon_LessonList.Count;
             if (pageno == 1)
             {
                 this.Icon_Begin = 0;
@@ -673,7 +673,7 @@ namespace banbantong
                 }
                 else
                 {
-                    this.Icon_End = ((Newtonsoft.Json.Linq.JContainer)this.Icon_LessonList).Count;
+                    this.Icon_End = this.Icon_LessonList.Count;
                 }
             }
             else
