@@ -209,7 +209,6 @@ namespace banbantong
                 MessageBox.Show("网络连接不畅，请稍后再试");
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             // Only status "0" builds labels. Any other status leaves the panel empty and shows no
@@ -326,7 +325,6 @@ namespace banbantong
                     MessageBox.Show("网络连接不畅，请稍后再试");
                     return;
                 }
-                object value = JsonConvert.DeserializeObject(ret);
                 JObject jobject = JObject.Parse(ret);
                 string state = jobject["Status"].ToString();
                 if ("0".Equals(state.Trim()))
@@ -478,7 +476,6 @@ namespace banbantong
                     MessageBox.Show("网络连接不畅，请稍后再试"); 
                     return;
                 }
-                object value = JsonConvert.DeserializeObject(ret);
                 JObject jobject = JObject.Parse(ret);
                 string state = jobject["Status"].ToString();
                 if ("0".Equals(state.Trim()))
@@ -616,7 +613,6 @@ namespace banbantong
                     MessageBox.Show("网络连接不畅，请稍后再试");
                     return;
                 }
-                object value = JsonConvert.DeserializeObject(ret);
                 JObject jobject = JObject.Parse(ret);
                 string state = jobject["Status"].ToString();
                 if ("0".Equals(state.Trim()))
@@ -757,7 +753,6 @@ namespace banbantong
                 MessageBox.Show("网络连接不畅，请稍后再试");
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -805,7 +800,6 @@ namespace banbantong
                 MessageBox.Show("网络连接不畅，请稍后再试");
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -852,7 +846,6 @@ namespace banbantong
                 MessageBox.Show("网络连接不畅，请稍后再试");
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -894,7 +887,6 @@ namespace banbantong
             {
                 return null;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -1939,7 +1931,6 @@ namespace banbantong
             {
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -2001,7 +1992,6 @@ namespace banbantong
             {
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -2066,7 +2056,6 @@ namespace banbantong
                 MessageBox.Show("网络连接不畅，请稍后再试");
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -2230,7 +2219,6 @@ namespace banbantong
             {
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             // Only status "0" closes the dialog. "01" and other statuses leave it open without a
@@ -2262,7 +2250,6 @@ namespace banbantong
             {
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))
@@ -2294,7 +2281,6 @@ namespace banbantong
                 // On "01" no message is shown.
                 return;
             }
-            object value = JsonConvert.DeserializeObject(ret);
             JObject jobject = JObject.Parse(ret);
             string state = jobject["Status"].ToString();
             if ("0".Equals(state.Trim()))

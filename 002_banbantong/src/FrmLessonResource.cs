@@ -184,7 +184,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 if ("0".Equals(Status.Trim()))
@@ -321,7 +320,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 JArray resultList = new JArray();
@@ -356,7 +354,6 @@ namespace banbantong
                 }
                 else
                 {
-                    object obj1 = JsonConvert.DeserializeObject(result);
                     JObject jb1 = JObject.Parse(result);
                     string Status1 = jb1["Status"].ToString();
                     if ("0".Equals(Status1.Trim()))
@@ -386,7 +383,6 @@ namespace banbantong
                     }
                     else
                     {
-                        object obj2 = JsonConvert.DeserializeObject(result);
                         JObject jb2 = JObject.Parse(result);
                         string Status2 = jb2["Status"].ToString();
                         if ("0".Equals(Status2.Trim()))
@@ -419,7 +415,6 @@ namespace banbantong
                         }
                         else
                         {
-                            object obj3 = JsonConvert.DeserializeObject(result);
                             JObject jb3 = JObject.Parse(result);
                             string Status3 = jb3["Status"].ToString();
                             if ("0".Equals(Status3.Trim()))
@@ -1045,7 +1040,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 JArray resultList = new JArray();
@@ -1080,7 +1074,6 @@ namespace banbantong
                 }
                 else
                 {
-                    object obj1 = JsonConvert.DeserializeObject(result);
                     JObject jb1 = JObject.Parse(result);
                     string Status1 = jb1["Status"].ToString();
                     if ("0".Equals(Status1.Trim()))
@@ -1102,7 +1095,6 @@ namespace banbantong
                     }
                     else
                     {
-                        object obj2 = JsonConvert.DeserializeObject(result);
                         JObject jb2 = JObject.Parse(result);
                         string Status2 = jb2["Status"].ToString();
                         if ("0".Equals(Status2.Trim()))
@@ -1123,7 +1115,6 @@ namespace banbantong
                         }
                         else
                         {
-                            object obj3 = JsonConvert.DeserializeObject(result);
                             JObject jb3 = JObject.Parse(result);
                             string Status3 = jb3["Status"].ToString();
                             if ("0".Equals(Status3.Trim()))
@@ -1144,7 +1135,6 @@ namespace banbantong
                             }
                             else
                             {
-                                object objDxa = JsonConvert.DeserializeObject(result);
                                 JObject jbDxa = JObject.Parse(result);
                                 string StatusDxa = jbDxa["Status"].ToString();
                                 if ("0".Equals(StatusDxa.Trim()))
@@ -1171,7 +1161,6 @@ namespace banbantong
                                 jsonParam["resourceType"] = "9";
                                 str = json.Value;
                                 result = helper.PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_GET_MY_RES_URL, json);
-                                object obj4 = JsonConvert.DeserializeObject(result);
                                 JObject jb4 = JObject.Parse(result);
                                 string Status4 = jb4["Status"].ToString();
                                 if ("0".Equals(Status4.Trim()))
@@ -1337,7 +1326,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 JArray resultList = new JArray();
@@ -1408,7 +1396,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 JArray resultList = new JArray();
@@ -1782,7 +1769,6 @@ namespace banbantong
                 }
                 else
                 {
-                    object obj = JsonConvert.DeserializeObject(result);
                     JObject jb = JObject.Parse(result);
                     string Status = jb["Status"].ToString();
                     JArray resultList = new JArray();
@@ -2305,7 +2291,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 if ("0".Equals(Status.Trim()))
@@ -2635,7 +2620,6 @@ namespace banbantong
             else
             {
                 int counter = 0;
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 if ("0".Equals(Status.Trim()))
@@ -2716,7 +2700,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 if ("0".Equals(Status.Trim()))
@@ -3367,7 +3350,6 @@ namespace banbantong
                 }
             }
 
-            object obj = JsonConvert.DeserializeObject(result);
             JObject jb = JObject.Parse(result);
 
             e.Result = jb;
@@ -3512,7 +3494,6 @@ namespace banbantong
                                     jsonParam.Add("resourceType", jObject["RESOURCETYPE"].ToString());
                                     json.Add("Params", jsonParam);
                                     String result = helper.PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_DEL_MYRES_URL, json);
-                                    object obj = JsonConvert.DeserializeObject(result);
                                     JObject jb = JObject.Parse(result);
 
                                 }
@@ -3670,7 +3651,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 JArray resultList = new JArray();
@@ -3742,7 +3722,6 @@ namespace banbantong
             }
             else
             {
-                object obj = JsonConvert.DeserializeObject(result);
                 JObject jb = JObject.Parse(result);
                 string Status = jb["Status"].ToString();
                 JArray resultList = new JArray();
@@ -3766,7 +3745,6 @@ namespace banbantong
                 }
                 else
                 {
-                    object obj1 = JsonConvert.DeserializeObject(result);
                     JObject jb1 = JObject.Parse(result);
                     string Status1 = jb1["Status"].ToString();
                     if ("0".Equals(Status1.Trim()))
@@ -3787,7 +3765,6 @@ namespace banbantong
                     }
                     else
                     {
-                        object obj2 = JsonConvert.DeserializeObject(result);
                         JObject jb2 = JObject.Parse(result);
                         string Status2 = jb2["Status"].ToString();
                         if ("0".Equals(Status2.Trim()))
@@ -3808,7 +3785,6 @@ namespace banbantong
                         }
                         else
                         {
-                            object obj3 = JsonConvert.DeserializeObject(result);
                             JObject jb3 = JObject.Parse(result);
                             string Status3 = jb3["Status"].ToString();
                             if ("0".Equals(Status3.Trim()))

@@ -58,7 +58,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status = jObject["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray = new Newtonsoft.Json.Linq.JArray();
@@ -93,7 +92,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized2 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject2 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status2 = jObject2["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray2 = new Newtonsoft.Json.Linq.JArray();
@@ -116,7 +114,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized3 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject3 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status3 = jObject3["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray3 = new Newtonsoft.Json.Linq.JArray();
@@ -139,7 +136,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized4 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject4 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status4 = jObject4["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray4 = new Newtonsoft.Json.Linq.JArray();
@@ -172,7 +168,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized5 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject5 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status5 = jObject5["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray5 = new Newtonsoft.Json.Linq.JArray();
@@ -192,7 +187,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized6 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject6 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status6 = jObject6["Status"].ToString();
             Newtonsoft.Json.Linq.JArray result = new Newtonsoft.Json.Linq.JArray();
@@ -232,7 +226,6 @@ namespace banbantong
             {
                 return;
             }
-            object deserialized7 = Newtonsoft.Json.JsonConvert.DeserializeObject(PostData);
             Newtonsoft.Json.Linq.JObject jObject7 = Newtonsoft.Json.Linq.JObject.Parse(PostData);
             string status7 = jObject7["Status"].ToString();
             Newtonsoft.Json.Linq.JArray jArray7 = new Newtonsoft.Json.Linq.JArray();

@@ -511,7 +511,6 @@ namespace banbantong
               }
               else
               {
-                Object jsonObj = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
                 JObject obj = JObject.Parse(result);
                 String Status = obj["Status"].ToString();
                 JArray sw = new JArray();
@@ -601,7 +600,6 @@ namespace banbantong
                     result = "{\"Status\":\"1\",\"Msg\":\"删除异常\"}";
                 }
             }
-            Object jsonObj = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
             JObject obj = JObject.Parse(result);
             e.Result = obj;
         }
@@ -707,7 +705,6 @@ namespace banbantong
                               json.Add("AppId", BBTPublic.APPID_2);
                               json.Add("Source", BBTPublic.APPID_Type);
                               string result1 = serverHelper.PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_DEL_MYRES_URL, json);
-                              Object jsonObj = Newtonsoft.Json.JsonConvert.DeserializeObject(result1);
                               JObject obj = JObject.Parse(result1);
                           }
                       }

@@ -65,7 +65,6 @@ namespace banbantong {
                 if (strResult == "01") {
                     return false;
                 } else {
-                    object jsonServer = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     string code = jo["code"].ToString();
                     if (code == "0") {
@@ -115,7 +114,6 @@ namespace banbantong {
                     strMessage = "无法连接到IP：" + bbtConfig.vedioIp + " 的一体机启动接口";
                     bResult = false;
                 } else {
-                    object jsonServer = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     String CODE = jo["code"].ToString();
                     if (CODE == "0") {
@@ -158,7 +156,6 @@ namespace banbantong {
                     }
                     return false;
                 } else {
-                    object jsonServer = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     string code = jo["code"].ToString();
                     // Only code "0" stops the keep-alive timer. Any other code returns false with
@@ -198,7 +195,6 @@ namespace banbantong {
                     MessageBox.Show("录像状态查询失败！");
                     return false;
                 } else {
-                    object jsonServer = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     string code = jo["code"].ToString();
                     if (code == "0") {
@@ -236,7 +232,6 @@ namespace banbantong {
                     // object at the top. Wrapping it turns "[{...}]" into {"Result":[{...}]}. If
                     // Result is not an array, the cast throws and the method returns null.
                     strResult = "{\"Result\":" + strResult + "}";
-                    object jsonServer = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     string result = jo["Result"].ToString();
                     if (result.Trim() != "") {
@@ -283,7 +278,6 @@ namespace banbantong {
                 if (strResult == "01") {
                     return null;
                 }
-                object jsonServer = JsonConvert.DeserializeObject(strResult);
                 JObject jo = JObject.Parse(strResult);
                 // A missing Result gives null. A Result that is not an array throws and returns an
                 // empty array.
@@ -335,7 +329,6 @@ namespace banbantong {
                 if (string.IsNullOrEmpty(strResult) || strResult == "01") {
                     bResult = false;
                 } else {
-                    object jsonServer = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     string Status = jo["Status"].ToString();
                     JArray Result = new JArray();
@@ -372,7 +365,6 @@ namespace banbantong {
                     if (strGetResult == "-1" || strGetResult == "ng") {
                         return "";
                     } else {
-                        object jsonServer = JsonConvert.DeserializeObject(strGetResult);
                         JObject jo = JObject.Parse(strGetResult);
                         if (jo["verdesc"].ToString().Trim() != "") {
                             strResult = "版本号：" + jo["verdesc"].ToString().Trim();

@@ -148,7 +148,6 @@ namespace skpages
                 }
                 else
                 {
-                    object json = JsonConvert.DeserializeObject(strResult);
                     JObject jo = JObject.Parse(strResult);
                     // The reply must carry code, liveUrl and msg; a missing key throws and ends in
                     // the catch with the generic message.

@@ -768,7 +768,6 @@ namespace banbantong.resList
             JObject jo = new JObject();
             try
             {
-                object resultInfo = JsonConvert.DeserializeObject(resultJson);
                 jo = JObject.Parse(resultJson);
             }
             catch (Exception ex)
@@ -851,7 +850,6 @@ namespace banbantong.resList
 
                                     string resultJson = sh.PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_DEL_MYRES_URL, json);
 
-                                    object resultInfo = JsonConvert.DeserializeObject(resultJson);
                                     JObject jo = JObject.Parse(resultJson);
                                 }
                             }

@@ -192,7 +192,6 @@ namespace banbantong.resList
                 {
                     return;
                 }
-                object data = JsonConvert.DeserializeObject(result);
                 JObject ob = JObject.Parse(result);
 
                 string status = ob["Status"].ToString();
@@ -538,7 +537,6 @@ namespace banbantong.resList
             {
                 return;
             }
-            object data = JsonConvert.DeserializeObject(result);
             JObject ob = JObject.Parse(result);
 
             string status = ob["Status"].ToString();

@@ -364,7 +364,6 @@ namespace banbantong.resList
                 {
                     return;
                 }
-                object o = JsonConvert.DeserializeObject(result);
 
                 JObject jo = JObject.Parse(result);
                 string status = jo["Status"].ToString();
@@ -493,7 +492,6 @@ namespace banbantong.resList
             {
                 return;
             }
-            object o = JsonConvert.DeserializeObject(result);
             
             JObject jo = JObject.Parse(result);
             string status = jo["Status"].ToString();

@@ -164,7 +164,6 @@ namespace ClassroomQuiz.Command
                 }
                 else
                 {
-                    Object jsonData = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
                     JObject resultObject = JObject.Parse(result);
                     // Compared as text, so both a numeric 200 and the string "200" pass.
                     string code = resultObject["code"].ToString();
@@ -221,7 +220,6 @@ namespace ClassroomQuiz.Command
                 }
                 else
                 {
-                    Object jsonData = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
                     JObject resultObject = JObject.Parse(result);
                     string code = resultObject["code"].ToString();
                     if (code == "200")
@@ -326,7 +324,6 @@ namespace ClassroomQuiz.Command
                 }
                 else
                 {
-                    Object jsonData = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
                     JObject resultObject = JObject.Parse(result);
                     string code = resultObject["code"].ToString();
                     if (code != "200")
@@ -386,7 +383,6 @@ namespace ClassroomQuiz.Command
                         allOk = false;
                         continue;
                     }
-                    Object jsonData = Newtonsoft.Json.JsonConvert.DeserializeObject(result);
                     JObject resultObject = JObject.Parse(result);
                     string code = resultObject["code"].ToString();
                     if (code != "200")
