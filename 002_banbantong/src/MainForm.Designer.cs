@@ -4,7 +4,7 @@ namespace banbantong
     {
         private System.ComponentModel.IContainer components = null;
 
-        // Dispose(bool) is in MainForm.5.cs.
+        // Dispose(bool) is in MainForm.PagingAndLinks.cs.
 
         private void InitializeComponent()
         {
