@@ -184,39 +184,37 @@ namespace banbantong
                         // ShowDialog blocks this handler, so the IsDownload check below only runs
                         // after the progress dialog has closed.
                         fpb.ShowDialog();
+                        if (resInfo.IsDownload)
                         {
-                            if (resInfo.IsDownload)
+                            if (resInfo.fileExt.ToLower() == "zip" || resInfo.fileExt.ToLower() == "rar")
                             {
-                                if (resInfo.fileExt.ToLower() == "zip" || resInfo.fileExt.ToLower() == "rar")
-                                {
-                                    //打开zip rar 文件
+                                //打开zip rar 文件
 
-                                    try
-                                    {
-                                        Process.Start(new ProcessStartInfo(resInfo.localPath));
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        ErrorLog.LogText log = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
-                                        log.LogWriter(ex.Message, true);
-                                        log.LogWriter(ex.StackTrace, true);
-                                    }
-                                }
-                                else
+                                try
                                 {
-                                    if (pageForm == null || pageForm.IsDisposed)
-                                    {
-                                        pageForm = new PageForms(this);
-                                    }
-                                        pageForm.openForm(resInfo);
+                                    Process.Start(new ProcessStartInfo(resInfo.localPath));
+                                }
+                                catch (Exception ex)
+                                {
+                                    ErrorLog.LogText log = new ErrorLog.LogText(DateTime.Now.ToString("yyyy-MM-dd"));
+                                    log.LogWriter(ex.Message, true);
+                                    log.LogWriter(ex.StackTrace, true);
                                 }
                             }
                             else
                             {
-                                MessageBox.Show(resInfo.errorMsg);
+                                if (pageForm == null || pageForm.IsDisposed)
+                                {
+                                    pageForm = new PageForms(this);
+                                }
+                                    pageForm.openForm(resInfo);
                             }
-
                         }
+                        else
+                        {
+                            MessageBox.Show(resInfo.errorMsg);
+                        }
+
                     }
                   }
                 }
