@@ -476,8 +476,9 @@ namespace AnswerCard.DAL
         /// 执行无参数的SQL语句
         /// </summary>
         /// <param name="sql"></param>
+        /// <param name="schema">A CREATE TABLE changes no rows, so with true running at all is success.</param>
         /// <returns></returns>
-        public static bool ExecuteNonQuery(string sql)
+        public static bool ExecuteNonQuery(string sql, bool schema = false)
         {
             try
             {
@@ -493,7 +494,7 @@ namespace AnswerCard.DAL
                     int result = cmd.ExecuteNonQuery();
                     cmd.Dispose();
                     conn.Close();
-                    return result == 1;
+                    return schema || result == 1;
                 }
             }
             catch (Exception ex)
@@ -510,7 +511,7 @@ namespace AnswerCard.DAL
         {
             string sql = "";
             sql += "CREATE TABLE TB_CARD(id INTEGER PRIMARY KEY AUTOINCREMENT ,cardId varchar(32),upTime varcahr(32),q1 varchar(32),q2 varchar(32),q3 varchar(32),q4 varchar(32),q5 varchar(32),q6 varchar(32),q7 varchar(32),q8 varchar(32),q9 varchar(32),q10 varchar(32),courseInfoId varchar(32),createTime varchar(32),studentId varchar(32))";
-            return ExecuteNonQuery(sql);
+            return ExecuteNonQuery(sql, true);
         }
 
 
@@ -519,7 +520,7 @@ namespace AnswerCard.DAL
             // Every column except id is declared as text, so upTime and createTime are stored and
             // compared as strings throughout this class.
             string sql = "CREATE TABLE TB_CARD_RESULT(id INTEGER PRIMARY KEY AUTOINCREMENT ,cardId varchar(32),upTime varcahr(32),q1 varchar(32),q2 varchar(32),q3 varchar(32),q4 varchar(32),q5 varchar(32),q6 varchar(32),q7 varchar(32),q8 varchar(32),q9 varchar(32),q10 varchar(32),courseInfoId varchar(32),createTime varchar(32),studentId varchar(32))";
-            return ExecuteNonQuery(sql);
+            return ExecuteNonQuery(sql, true);
         }
 
         #endregion
