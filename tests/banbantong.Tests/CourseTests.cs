@@ -26,11 +26,7 @@ namespace banbantong.Tests
         public void Choosing_a_second_course_saves_both_and_clearing_empties_the_course_list()
         {
             backend.SignIn("teacher2");
-            FrmKcsz kcsz = new FrmKcsz { pForm = new FrmLessonSelect() };
-            kcsz.Show();
-            Ui.Pump(1500);
-            Ui.Call(kcsz, "course_Click", All(kcsz).OfType<Label>().First(l => l.Text == "数学"), EventArgs.Empty);
-            Ui.Pump(1000);
+            FrmKcsz kcsz = OpenOnMaths();
             VersionRow version = All(kcsz).OfType<VersionRow>().First(v => v.versionName == "人教版");
             version.versionChecked = true;
             Ui.Call(kcsz, "versionCheckedChanged", version, EventArgs.Empty);
@@ -40,12 +36,12 @@ namespace banbantong.Tests
 
             // A second volume, with a later lesson reached, stays as it is when the settings are
             // opened again and confirmed.
-            FrmKcsz second = Reopen();
+            FrmKcsz second = OpenOnMaths();
             All(second).OfType<VersionRow>().First(v => v.versionName == "人教版").SelectedValue = "G04C02V012";
             Ui.Call(second, "btnOk_Click", second, EventArgs.Empty);
             new ServerHelper().PostData(ServerConfig.SERVER_BASE_URL + ServerConfig.SERVER_SAVE_COURSE_URL,
                 new Json { { "Params", new Json { { "userAccount", "teacher2" }, { "volumeId", "G04C02V012" }, { "articleId", "G04C02V012U1L2" }, { "articleName", "第二课" } } } });
-            FrmKcsz third = Reopen();
+            FrmKcsz third = OpenOnMaths();
             Ui.Call(third, "btnOk_Click", third, EventArgs.Empty);
             Assert.Equal("G04C02V012U1L2", (string)LoginInfo.eduConfList.First(c => (string)c["volumeId"] == "G04C02V012")["articleId"]);
 
@@ -58,7 +54,11 @@ namespace banbantong.Tests
             Ui.CloseAll();
         }
 
-        private static FrmKcsz Reopen()
+        /// <summary>
+        /// Opens the course settings and clicks 数学, which loads its versions and restores the
+        /// saved ones.
+        /// </summary>
+        private static FrmKcsz OpenOnMaths()
         {
             FrmKcsz kcsz = new FrmKcsz { pForm = new FrmLessonSelect() };
             kcsz.Show();
