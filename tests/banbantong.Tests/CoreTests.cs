@@ -67,6 +67,24 @@ namespace banbantong.Tests
         }
 
         [Fact]
+        public void Card_results_are_read_for_the_asked_quiz_and_time_window()
+        {
+            CardInfoDAL.dbPath = AppDomain.CurrentDomain.BaseDirectory;
+            CardInfoDAL.InitTable();
+            CardInfoDAL.InitResultTable();
+            CardInfoDAL.Delete_Result();
+            CardInfoDAL.Insert_result(new CardInfo { cardId = "0000000291", upTime = "2020-01-01 09:00:00", q1 = "A", courseInfoId = "EX-A" });
+            CardInfoDAL.Insert_result(new CardInfo { cardId = "0000000456", upTime = "2020-01-01 09:01:00", q1 = "A", courseInfoId = "EX-B" });
+            Assert.Equal(new[] { "0000000291" }, CardInfoDAL.getCardList("EX-A", "A", "1").Select(c => c.cardId));
+            Assert.Equal(new[] { "EX-A", "EX-B" }, CardInfoDAL.getAll().Select(c => c.courseInfoId));
+
+            CardInfoDAL.Delete("EX-TIME");
+            CardInfoDAL.Insert(new CardInfo { cardId = "0000000291", upTime = "2020-01-01 10:00:00", q1 = "A", courseInfoId = "EX-TIME" });
+            CardInfoDAL.Insert(new CardInfo { cardId = "0000000291", upTime = "2020-01-01 10:05:00", q1 = "B", courseInfoId = "EX-TIME" });
+            Assert.Equal("A", CardInfoDAL.getValue("0000000291", "2020-01-01 09:59:00", "2020-01-01 10:01:00", "q1"));
+        }
+
+        [Fact]
         public void Class_roster_comes_from_the_user_service_with_card_numbers_in_decimal()
         {
             var students = PublicClass.Get_Student("CL01");

@@ -39,7 +39,7 @@ namespace banbantong.kthd
 
         /// <summary>
         /// Stops collecting and keeps each card's last answers as the quiz's results. TB_CARD_RESULT
-        /// holds the last stopped quiz only, as the chart (getResult()) and getCardList read it whole.
+        /// holds the last stopped quiz only, as the chart (getResult()) reads it whole.
         /// </summary>
         public static void StopTest(string classId)
         {

@@ -365,7 +365,7 @@ namespace AnswerCard.DAL
                 {
                     conn.Open();
                     SQLiteCommand cmd = conn.CreateCommand();
-                    cmd.CommandText = "SELECT Count(*) FROM TB_CARD_RESULT ";
+                    cmd.CommandText = "SELECT * FROM TB_CARD_RESULT ";
                     SQLiteDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
@@ -373,7 +373,7 @@ namespace AnswerCard.DAL
                         cardInfo.id = reader.GetInt32(0);
                         cardInfo.cardId = reader.GetString(1);
                         cardInfo.upTime = reader.GetString(2);
-                        cardInfo.courseInfoId = reader.GetString(4);
+                        cardInfo.courseInfoId = reader.GetString(13);
                         cardInfoList.Add(cardInfo);
                     }
                     cmd.Dispose();
@@ -712,8 +712,9 @@ namespace AnswerCard.DAL
                     // The question number becomes a column name, for example "3" gives q3. It must
                     // be 1 to 10 to match an existing column.
                     string qNos = "q" + qNo;
-                    cmd.CommandText = "select " + qNos + " ,cardId from TB_CARD_RESULT where " + qNos + "=@qValue";
+                    cmd.CommandText = "select " + qNos + " ,cardId from TB_CARD_RESULT where " + qNos + "=@qValue and courseInfoId=@courseInfoId";
                     cmd.Parameters.Add(new SQLiteParameter("qValue", qValue));
+                    cmd.Parameters.Add(new SQLiteParameter("courseInfoId", courseInfoId));
                     SQLiteDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
@@ -833,11 +834,12 @@ namespace AnswerCard.DAL
                 {
                     conn.Open();
                     SQLiteCommand cmd = conn.CreateCommand();
-                    // Returns the newest non-empty value of the column for this card since
-                    // startTime. Empty values are filtered out, so an answer left blank later does
-                    // not hide an earlier one.
-                    cmd.CommandText = "select " + field + " from tb_card where upTime >=@upTime  and cardid=@cardId and " + field + "<> '' order by uptime desc";
+                    // Returns the newest non-empty value of the column for this card from
+                    // startTime to endTime. Empty values are filtered out, so an answer left blank
+                    // later does not hide an earlier one.
+                    cmd.CommandText = "select " + field + " from tb_card where upTime >=@upTime and upTime <=@endTime and cardid=@cardId and " + field + "<> '' order by uptime desc";
                     cmd.Parameters.Add(new SQLiteParameter("upTime", startTime));
+                    cmd.Parameters.Add(new SQLiteParameter("endTime", endTime));
                     cmd.Parameters.Add(new SQLiteParameter("cardId", cardId));
                     SQLiteDataReader reader = cmd.ExecuteReader();
                     if (reader.Read())
@@ -872,7 +874,7 @@ namespace AnswerCard.DAL
                 {
                     conn.Open();
                     SQLiteCommand cmd = conn.CreateCommand();
-                    // This is the same lookup limited to one quiz instead of to a start time. The
+                    // This is the same lookup limited to one quiz instead of to a time window. The
                     // newest non-empty value still wins.
                     cmd.CommandText = "select " + field + " from tb_card where courseInfoId =@courseInfoId  and cardid=@cardId and " + field + "<> '' order by uptime desc";
                     cmd.Parameters.Add(new SQLiteParameter("courseInfoId", courseInfoId));
