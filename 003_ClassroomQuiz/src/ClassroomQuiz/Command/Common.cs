@@ -217,6 +217,7 @@ namespace ClassroomQuiz.Command
                 {
                     LogText log = new LogText(DateTime.Now.ToString("yyyy-MM-dd"));
                     log.ErrWriter("提交答题结果失败：服务器网络不通");
+                    return false;
                 }
                 else
                 {
@@ -258,6 +259,10 @@ namespace ClassroomQuiz.Command
                                 ShowExamModel.QuizStudent.Add(node);
                             }
                         }
+                    }
+                    else
+                    {
+                        return false;
                     }
                 }
             }
