@@ -322,7 +322,7 @@ namespace banbantong
                             {
                                 form.resInfo = resInfo;
                                 form.Show();
-
+                                form.OpenFile();
                             }
                         }
                     }

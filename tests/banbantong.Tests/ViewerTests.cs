@@ -75,6 +75,13 @@ namespace banbantong.Tests
             Ui.Call(viewer.buttonGroup1, "btnNexPage_Click", viewer, EventArgs.Empty);
             Ui.PumpUntil(() => keys.Count == 2);
             Assert.Equal(new[] { Keys.PageDown, Keys.PageUp }, keys.ToArray());
+
+            // Without Office, a second spreadsheet reuses the spreadsheet tab and shows there.
+            viewer.openForm(Resource("成绩表", "xls", "a"));
+            viewer.openForm(Resource("座位表", "xls", "b"));
+            Ui.Pump();
+            TabItem sheet = tabs.Tabs.Cast<TabItem>().Single(t => t.AttachedControl.Name == "FrmXpViewOffice_2");
+            Assert.StartsWith("座位表", sheet.AttachedControl.Controls.OfType<Label>().Single().Text);
             Ui.CloseAll();
         }
 
