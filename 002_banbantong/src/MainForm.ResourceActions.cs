@@ -864,8 +864,10 @@ namespace banbantong
         private void panelTop1_LabelClick(object sender, EventArgs e)
         {
             banbantong.tool.PanelTop pt = sender as banbantong.tool.PanelTop;
-            // The icon list is reset before the reload. backgroundWorker1 must be idle, because
-            // RunWorkerAsync throws InvalidOperationException while it is busy.
+            // A click while a load is still running is ignored, because RunWorkerAsync throws
+            // InvalidOperationException while backgroundWorker1 is busy. The icon list is reset
+            // before the reload.
+            if (backgroundWorker1.IsBusy) return;
             Icon_LessonList = new JArray();
             if (lessonFlag.Equals("teach"))
             {
