@@ -552,8 +552,7 @@ namespace banbantong
                 }
                 catch (Exception ex2)
                 {
-
-                 
+                    result["image"] = null;
                 }
 
                 try
@@ -748,7 +747,9 @@ namespace banbantong
                         }
                         catch
                         {
-                            // ignored
+                            // It cannot be killed (access denied), so listing it again would
+                            // never end.
+                            return;
                         }
                     }
                     processes = Process.GetProcessesByName("LSNote");
@@ -795,7 +796,9 @@ namespace banbantong
                         }
                         catch
                         {
-                            // ignored
+                            // It cannot be killed (access denied), so listing it again would
+                            // never end.
+                            return;
                         }
                     }
                     processes = Process.GetProcessesByName("osk");

@@ -68,6 +68,16 @@ namespace banbantong.Tests
             Assert.NotNull(Ui.Open<MainForm>());
             Assert.Equal("teacher1", LoginInfo.UserId);
             Ui.CloseAll();
+
+            // With the QR image out of reach, the login still polls for the phone.
+            string host = banbantong.Utils.HostInfo.HostAddress;
+            banbantong.Utils.HostInfo.HostAddress = host + ":1";
+            FrmLogin offline = new FrmLogin(null);
+            offline.Show();
+            Ui.PumpUntil(() => Ui.Field<System.ComponentModel.BackgroundWorker>(offline, "backgroundWorker1").IsBusy);
+            banbantong.Utils.HostInfo.HostAddress = host;
+            Assert.True(Ui.Field<System.ComponentModel.BackgroundWorker>(offline, "backgroundWorker1").IsBusy);
+            Ui.CloseAll();
         }
 
         [Fact]
@@ -135,6 +145,14 @@ namespace banbantong.Tests
             Ui.Pump();
             Assert.Equal(new[] { "导学案" }, rows.OfType<LessonGroup>().Select(g => g.groupName));
             Assert.Equal("导学案", rows.OfType<LessonRow>().Last().lessonName);
+
+            // A second type click while the first still loads is let go.
+            System.ComponentModel.BackgroundWorker load = Ui.Field<System.ComponentModel.BackgroundWorker>(main, "backgroundWorker1");
+            PanelTop types = Ui.Field<PanelTop>(main, "panelTop1");
+            Ui.Call(main, "panelTop1_LabelClick", types, System.EventArgs.Empty);
+            Ui.Call(main, "panelTop1_LabelClick", types, System.EventArgs.Empty);
+            Ui.PumpUntil(() => !load.IsBusy);
+            Assert.Equal(new[] { "导学案" }, rows.OfType<LessonGroup>().Select(g => g.groupName));
             Ui.CloseAll();
         }
     }
