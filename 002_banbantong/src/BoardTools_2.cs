@@ -441,7 +441,7 @@ namespace banbantong
                     break;
 
                 default:
-                    if (drawMode)
+                    if (drawMode && !this.backgroundWorker1.IsBusy)
                     {
                         this.backgroundWorker1.RunWorkerAsync();
                     }
