@@ -101,6 +101,8 @@ namespace banbantong
                     threadDUTool.downloadCount += nread;
                     nread = fstr.Read(buffer, 0, threadDUTool.byteLength);
                 }
+                flstrm.Close();
+                ((FtpWebResponse)ftpws.GetResponse()).Close();
                 // This is set only on success, and Upload_File waits until every part has set its
                 // flag.
                 threadDUTool.threadw[this.threadCount] = true;
