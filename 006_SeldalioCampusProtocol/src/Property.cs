@@ -44,7 +44,8 @@ namespace Seldalio.Campus.Protocol
             _Len = len;
         }
         /// <summary>
-        /// Returns 0 when this index is greater and 1 otherwise, never a negative value.
+        /// Orders properties by Index: negative, zero or positive as this index is smaller, equal
+        /// or greater.
         /// </summary>
         public int CompareTo(object obj)
         {
@@ -55,10 +56,12 @@ namespace Seldalio.Campus.Protocol
                 Property ctl = obj as Property;
                 if (Index > ctl.Index)
                 {
-                    res = 0;
-                }
-                else
                     res = 1;
+                }
+                else if (Index < ctl.Index)
+                    res = -1;
+                else
+                    res = 0;
                 return res;
             }
             catch(Exception error)

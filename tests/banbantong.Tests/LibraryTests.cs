@@ -125,6 +125,11 @@ namespace banbantong.Tests
             var body = Assert.IsType<BAuthentic>(got[1].Body);
             Assert.Equal("DEV001", body.DeviceID.Trim());
             Assert.Equal("10", got[1].Head.Fno);
+
+            // Body fields sort by their index.
+            var fields = new List<Property> { new Property(3, eType.String, 2), new Property(1, eType.Integer, 1), new Property(2, eType.String, 4) };
+            fields.Sort();
+            Assert.Equal(new[] { 1, 2, 3 }, fields.Select(p => p.Index));
         }
 
         [Fact]
