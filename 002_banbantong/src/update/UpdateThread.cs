@@ -7,7 +7,7 @@ namespace banbantong.update
     class UpdateThread
     {
         private static Thread thread = null;
-        private static String UpdateBaseUrl = "http://bbt.update-server.example/bbtclient/bbtupdate/setup_files/";
+        private static String UpdateBaseUrl = "https://bbt.update-server.example/bbtclient/bbtupdate/setup_files/";
 
         public static void start()
         {
