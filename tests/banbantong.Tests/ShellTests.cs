@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using banbantong.tool;
+using banbantong.Utils;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -70,13 +71,14 @@ namespace banbantong.Tests
             Ui.CloseAll();
 
             // With the QR image out of reach, the login still polls for the phone.
-            string host = banbantong.Utils.HostInfo.HostAddress;
-            banbantong.Utils.HostInfo.HostAddress = host + ":1";
+            string host = HostInfo.HostAddress;
+            HostInfo.HostAddress = host + ":1";
             FrmLogin offline = new FrmLogin(null);
             offline.Show();
-            Ui.PumpUntil(() => Ui.Field<System.ComponentModel.BackgroundWorker>(offline, "backgroundWorker1").IsBusy);
-            banbantong.Utils.HostInfo.HostAddress = host;
-            Assert.True(Ui.Field<System.ComponentModel.BackgroundWorker>(offline, "backgroundWorker1").IsBusy);
+            System.ComponentModel.BackgroundWorker poll = Ui.Field<System.ComponentModel.BackgroundWorker>(offline, "backgroundWorker1");
+            Ui.PumpUntil(() => poll.IsBusy);
+            HostInfo.HostAddress = host;
+            Assert.True(poll.IsBusy);
             Ui.CloseAll();
         }
 
